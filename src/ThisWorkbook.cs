@@ -1,0 +1,45 @@
+using System;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Windows.Forms;
+
+using Excel = Microsoft.Office.Interop.Excel;
+using Office = Microsoft.Office.Core;
+using Outlook = Microsoft.Office.Interop.Outlook;
+using System.Windows;
+using Microsoft.Win32;
+using SAT.CFD._3_3.Comprobante;
+using SAT.CFD.Comprobantes.Nomina._1_2;
+using SAT.CRP;
+using System.Xml.Serialization;
+using System.IO.Compression;
+
+
+namespace GALLALIX
+{
+    public partial class ThisWorkbook
+    {
+        private void ThisWorkbook_Startup(object sender, System.EventArgs e)
+        {
+            
+        }
+
+        private void ThisWorkbook_Shutdown(object sender, System.EventArgs e)
+        {
+        }
+
+
+        #region
+        /// <summary>
+        /// Registers the startup and shutdown handlers; both handlers are empty, so no sheet is
+        /// prepared when the workbook opens.
+        /// </summary>
+        private void InternalStartup()
+        {
+            this.Startup += new System.EventHandler(ThisWorkbook_Startup);
+            this.Shutdown += new System.EventHandler(ThisWorkbook_Shutdown);
+        }
+        #endregion
+
+    }
+}
