@@ -1,4 +1,3 @@
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using System;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using System;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;

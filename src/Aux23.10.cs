@@ -1,5 +1,4 @@
 using Microsoft.Office.Interop.Excel;
-using static Microsoft.Office.Interop.Excel.XlWindowState;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace GALLALIX

@@ -3,7 +3,7 @@ using System;
 
 namespace GALLALIX
 {
-    internal class Aux23
+    internal partial class Aux23
     {
         private Worksheet h23;
         private readonly Worksheet h2;

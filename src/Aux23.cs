@@ -6,10 +6,7 @@ using System.Windows.Forms;
 
 namespace GALLALIX {
     partial class Aux23 {
-        readonly Worksheet h2 = Globals.ThisAddIn.Application.Worksheets[iroot.hon];
-        readonly Worksheet h3 = Globals.ThisAddIn.Application.Worksheets[iroot.hoff];
-        readonly Worksheet h5 = Globals.ThisAddIn.Application.Worksheets[iroot.hcon];
-        Worksheet h23 = Globals.ThisAddIn.Application.Worksheets[iroot.hret];
+        readonly Worksheet h5;
         /// <summary>
         /// This writes only labels, formats and the total row. The withholding formulas in C5:D12
         /// are filled by CC1ISR.

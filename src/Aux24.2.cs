@@ -1,8 +1,6 @@
-using MSForms = Microsoft.Vbe.Interop.Forms;
 using System;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using Excel = Microsoft.Office.Interop.Excel;
 using Office = Microsoft.Office.Core;
 

@@ -1,6 +1,5 @@
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools.Excel;
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
 
 namespace GALLALIX
 {

@@ -69,8 +69,13 @@ namespace GALLALIX
 
                         if (cont == "DEL EJERCICIO")
                         {
-                            // The yearly option only shows this notice. It loads no sheet.
-                            MessageBox.Show("DISPONIBLE HASTA EL 15/01/2026", "AVISO DE LA APLICACION");
+                            sheet7.Unprotect(4954);
+                            sheet7.Visible = XlSheetVisibility.xlSheetVisible;
+                            sheet7.Activate();
+                            Aux25 dej = new Aux25();
+                            dej.CargaDEJER();
+                            sheet7.Range["A1"].Activate();
+                            sheet7.Protect(4954);
                         }
                     }
 

@@ -8,36 +8,6 @@ namespace GALLALIX
 {
     public partial class Ribbon1 : Microsoft.Office.Tools.Ribbon.RibbonBase
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// Builds the ribbon through the VSTO ribbon factory. InitializeComponent must run here so
-        /// the designer-created dropdowns exist before any selection event fires.
-        /// </summary>
-        public Ribbon1()
-            : base(Globals.Factory.GetRibbonFactory())
-        {
-            InitializeComponent();
-        }
-
-        /// <summary> 
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            // Managed components are released only on an explicit dispose, not during
-            // finalization.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void dropDown15_SelectionChanged(object sender, Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs e)
         {
             Excel.Worksheet HOJAS = Globals.ThisWorkbook.Application.ActiveSheet;

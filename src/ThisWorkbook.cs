@@ -5,12 +5,8 @@ using System.Windows.Forms;
 
 using Excel = Microsoft.Office.Interop.Excel;
 using Office = Microsoft.Office.Core;
-using Outlook = Microsoft.Office.Interop.Outlook;
 using System.Windows;
 using Microsoft.Win32;
-using SAT.CFD._3_3.Comprobante;
-using SAT.CFD.Comprobantes.Nomina._1_2;
-using SAT.CRP;
 using System.Xml.Serialization;
 using System.IO.Compression;
 
