@@ -198,9 +198,9 @@ namespace GALLALIX
             h19.Range["B17"].FormulaLocal = tasa;
             // With a fiscal result of 1,000 and a rate of 0.3, the calculated payment is 300.
             h19.Range["B18"].FormulaLocal = "=(B16*B17)";
-            // Withholdings for the month are the CFDIE column S amounts on rows whose column O
+            // Withholdings for the month are the CFDIE column S amounts on rows whose column L
             // equals the month number, 1 here through 12 in column M.
-            h19.Range["B19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$O$2:$O" + var1 + ",1)";
+            h19.Range["B19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",1)";
             h19.Range["B20"].FormulaLocal = "=B19";
             // Accumulated withholdings are subtracted with no floor, so this row can be negative
             // when withholdings exceed the calculated payment.
@@ -235,7 +235,7 @@ namespace GALLALIX
             h19.Range["C16"].FormulaLocal = "=SI((C13-C15)<0,0,(C13-C15))";
             h19.Range["C17"].FormulaLocal = tasa;
             h19.Range["C18"].FormulaLocal = "=(C16*C17)";
-            h19.Range["C19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$O$2:$O" + var1 + ",2)";
+            h19.Range["C19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",2)";
             h19.Range["C20"].FormulaLocal = "=B20+C19";
             h19.Range["C21"].FormulaLocal = "=C18-C20";
             h19.Range["C22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,2)";
@@ -259,7 +259,7 @@ namespace GALLALIX
             h19.Range["D16"].FormulaLocal = "=SI((D13-D15)<0,0,(D13-D15))";
             h19.Range["D17"].FormulaLocal = tasa;
             h19.Range["D18"].FormulaLocal = "=(D16*D17)";
-            h19.Range["D19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$O$2:$O" + var1 + ",3)";
+            h19.Range["D19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",3)";
             h19.Range["D20"].FormulaLocal = "=C20+D19";
             h19.Range["D21"].FormulaLocal = "=D18-D20";
             h19.Range["D22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,3)";
@@ -283,7 +283,7 @@ namespace GALLALIX
             h19.Range["E16"].FormulaLocal = "=SI((E13-E15)<0,0,(E13-E15))";
             h19.Range["E17"].FormulaLocal = tasa;
             h19.Range["E18"].FormulaLocal = "=(E16*E17)";
-            h19.Range["E19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$O$2:$O" + var1 + ",4)";
+            h19.Range["E19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",4)";
             h19.Range["E20"].FormulaLocal = "=D20+E19";
             h19.Range["E21"].FormulaLocal = "=E18-E20";
             h19.Range["E22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,4)";
@@ -307,7 +307,7 @@ namespace GALLALIX
             h19.Range["F16"].FormulaLocal = "=SI((F13-F15)<0,0,(F13-F15))";
             h19.Range["F17"].FormulaLocal = tasa;
             h19.Range["F18"].FormulaLocal = "=(F16*F17)";
-            h19.Range["F19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$O$2:$O" + var1 + ",5)";
+            h19.Range["F19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",5)";
             h19.Range["F20"].FormulaLocal = "=E20+F19";
             h19.Range["F21"].FormulaLocal = "=F18-F20";
             h19.Range["F22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,5)";
@@ -331,7 +331,7 @@ namespace GALLALIX
             h19.Range["G16"].FormulaLocal = "=SI((G13-G15)<0,0,(G13-G15))";
             h19.Range["G17"].FormulaLocal = tasa;
             h19.Range["G18"].FormulaLocal = "=(G16*G17)";
-            h19.Range["G19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$O$2:$O" + var1 + ",6)";
+            h19.Range["G19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",6)";
             h19.Range["G20"].FormulaLocal = "=F20+G19";
             h19.Range["G21"].FormulaLocal = "=G18-G20";
             h19.Range["G22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,6)";
@@ -355,7 +355,7 @@ namespace GALLALIX
             h19.Range["H16"].FormulaLocal = "=SI((H13-H15)<0,0,(H13-H15))";
             h19.Range["H17"].FormulaLocal = tasa;
             h19.Range["H18"].FormulaLocal = "=(H16*H17)";
-            h19.Range["H19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$O$2:$O" + var1 + ",7)";
+            h19.Range["H19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",7)";
             h19.Range["H20"].FormulaLocal = "=G20+H19";
             h19.Range["H21"].FormulaLocal = "=H18-H20";
             h19.Range["H22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,7)";
@@ -379,7 +379,7 @@ namespace GALLALIX
             h19.Range["I16"].FormulaLocal = "=SI((I13-I15)<0,0,(I13-I15))";
             h19.Range["I17"].FormulaLocal = tasa;
             h19.Range["I18"].FormulaLocal = "=(I16*I17)";
-            h19.Range["I19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$O$2:$O" + var1 + ",8)";
+            h19.Range["I19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",8)";
             h19.Range["I20"].FormulaLocal = "=H20+I19";
             h19.Range["I21"].FormulaLocal = "=I18-I20";
             h19.Range["I22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,8)";
@@ -403,7 +403,7 @@ namespace GALLALIX
             h19.Range["J16"].FormulaLocal = "=SI((J13-J15)<0,0,(J13-J15))";
             h19.Range["J17"].FormulaLocal = tasa;
             h19.Range["J18"].FormulaLocal = "=(J16*J17)";
-            h19.Range["J19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$O$2:$O" + var1 + ",9)";
+            h19.Range["J19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",9)";
             h19.Range["J20"].FormulaLocal = "=I20+J19";
             h19.Range["J21"].FormulaLocal = "=J18-J20";
             h19.Range["J22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,9)";
@@ -427,7 +427,7 @@ namespace GALLALIX
             h19.Range["K16"].FormulaLocal = "=SI((K13-K15)<0,0,(K13-K15))";
             h19.Range["K17"].FormulaLocal = tasa;
             h19.Range["K18"].FormulaLocal = "=(K16*K17)";
-            h19.Range["K19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$O$2:$O" + var1 + ",10)";
+            h19.Range["K19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",10)";
             h19.Range["K20"].FormulaLocal = "=J20+K19";
             h19.Range["K21"].FormulaLocal = "=K18-K20";
             h19.Range["K22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,10)";
@@ -451,7 +451,7 @@ namespace GALLALIX
             h19.Range["L16"].FormulaLocal = "=SI((L13-L15)<0,0,(L13-L15))";
             h19.Range["L17"].FormulaLocal = tasa;
             h19.Range["L18"].FormulaLocal = "=(L16*L17)";
-            h19.Range["L19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$O$2:$O" + var1 + ",11)";
+            h19.Range["L19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",11)";
             h19.Range["L20"].FormulaLocal = "=K20+L19";
             h19.Range["L21"].FormulaLocal = "=L18-L20";
             h19.Range["L22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,11)";
@@ -475,7 +475,7 @@ namespace GALLALIX
             h19.Range["M16"].FormulaLocal = "=SI((M13-M15)<0,0,(M13-M15))";
             h19.Range["M17"].FormulaLocal = tasa;
             h19.Range["M18"].FormulaLocal = "=(M16*M17)";
-            h19.Range["M19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$O$2:$O" + var1 + ",12)";
+            h19.Range["M19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",12)";
             h19.Range["M20"].FormulaLocal = "=L20+M19";
             h19.Range["M21"].FormulaLocal = "=M18-M20";
             h19.Range["M22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,12)";

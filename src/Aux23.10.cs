@@ -14,8 +14,8 @@ namespace GALLALIX
             // AB1 on each invoice sheet gives the last data row for its formulas. If AB1 is empty,
             // the ranges end at row 2 and cover only the first data row. For example, AB1 = 150
             // gives CFDIR!R2:R150.
-            string j = h2.Range["AB1"].Value != null ? h2.Range["AB1"].Value.ToString() : "2";
-            string z = h3.Range["AB1"].Value != null ? h3.Range["AB1"].Value.ToString() : "2";
+            string j = h3.Range["AB1"].Value != null ? h3.Range["AB1"].Value.ToString() : "2";
+            string z = h2.Range["AB1"].Value != null ? h2.Range["AB1"].Value.ToString() : "2";
             h23.Range["C14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + j + ",CFDIR!R2:R" + j + ",\">0\",CFDIR!$L$2:$L" + j + ",6)";
             h23.Range["D14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + j + ",CFDIR!R2:R" + j + ",\">0\",CFDIR!$L$2:$L" + j + ",\">0\",CFDIR!$L$2:$L" + j + ",\"<7\")";
             h23.Range["C15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!R2:R" + j + ",CFDIR!$L$2:$L" + j + ",6)";
@@ -43,8 +43,8 @@ namespace GALLALIX
         /// </summary>
         public void CC7IVA()
         {
-            string j = h2.Range["AB1"].Value != null ? h2.Range["AB1"].Value.ToString() : "2";
-            string z = h3.Range["AB1"].Value != null ? h3.Range["AB1"].Value.ToString() : "2";
+            string j = h3.Range["AB1"].Value != null ? h3.Range["AB1"].Value.ToString() : "2";
+            string z = h2.Range["AB1"].Value != null ? h2.Range["AB1"].Value.ToString() : "2";
             h23.Range["C14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + j + ",CFDIR!R2:R" + j + ",\">0\",CFDIR!$L$2:$L" + j + ",7)";
             h23.Range["D14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + j + ",CFDIR!R2:R" + j + ",\">0\",CFDIR!$L$2:$L" + j + ",\">0\",CFDIR!$L$2:$L" + j + ",\"<8\")";
             h23.Range["C15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!R2:R" + j + ",CFDIR!$L$2:$L" + j + ",7)";

@@ -53,9 +53,7 @@ namespace GALLALIX
             h23.Range["C23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + extention + ",CFDIN!$AM$2:$AM" + extention + ",12)";
             h23.Range["D23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + extention + ",CFDIN!$AM$2:$AM" + extention + ",\">0\",CFDIN!$AM$2:$AM" + extention + ",\"<13\")";
             h23.Range["C24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,12)";
-            // For December every month is year to date, so all of DYP column H is summed,
-            // including rows with no month in column B.
-            h23.Range["D24"].FormulaLocal = "=SUMA(DYP!H5:H49)";
+            h23.Range["D24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<13\")";
             h23.Range["C25"].FormulaLocal = "=C23-C24";
             h23.Range["D25"].FormulaLocal = "=D23-D24";
         }

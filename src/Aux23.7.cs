@@ -40,7 +40,8 @@ namespace GALLALIX
             h23.Range["D9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + ce + ",CFDIE!S2:S" + ce + ",\">0\",CFDIE!$L$2:$L" + ce + ",\">0\",CFDIE!$L$2:$L" + ce + ",\"<13\")";
             h23.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!S2:S" + ce + ",CFDIE!$L$2:$L" + ce + ",12)";
             h23.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!S2:S" + ce + ",CFDIE!$L$2:$L" + ce + ",\">0\",CFDIE!$L$2:$L" + ce + ",\"<13\")";
-            // Only column D gets a row 12 formula, and row 11 is never written here.
+            // Row 11 is never written here.
+            h23.Range["C12"].FormulaLocal = "=C10-C11";
             h23.Range["D12"].FormulaLocal = "=D10-D11";
         }
         public void CC1IVA()

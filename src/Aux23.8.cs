@@ -52,7 +52,7 @@ namespace GALLALIX
             h23.Range["C17"].FormulaLocal = "=C15-C16";
             h23.Range["D17"].FormulaLocal = "=D15-D16";
             h23.Range["C18"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O{tp},CFDIE!R2:R{tp},\">0\",CFDIE!$L$2:$L{tp},3)";
-            h23.Range["D18"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O{tp},CFDIE!R2:R{tp},\">0\",CFDIE!$L$2:$L{tp},\"<4\")";
+            h23.Range["D18"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O{tp},CFDIE!R2:R{tp},\">0\",CFDIE!$L$2:$L{tp},\">0\",CFDIE!$L$2:$L{tp},\"<4\")";
             h23.Range["C19"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIE!R2:R{tp},CFDIE!$L$2:$L{tp},3)";
             h23.Range["D19"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIE!R2:R{tp},CFDIE!$L$2:$L{tp},\">0\",CFDIE!$L$2:$L{tp},\"<4\")";
             h23.Range["C21"].FormulaLocal = "=C19-C20";

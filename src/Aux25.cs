@@ -112,7 +112,6 @@ namespace GALLALIX
             h253.Range["B62"].Value = "JUL";
             h253.Range["B63"].Value = "AGO";
             h253.Range["B64"].Value = "SEP";
-            h253.Range["B65"].Value = "SEP";
             h253.Range["B66"].Value = "OCT";
             h253.Range["B67"].Value = "NOV";
             h253.Range["B68"].Value = "DIC";
@@ -354,7 +353,7 @@ namespace GALLALIX
             h253.Range["B217"].Value = "FEBRERO";
             h253.Range["C217"].Value = "";
             h253.Range["B218"].Value = "MARZO";
-            h253.Range["C1218"].Value = "";
+            h253.Range["C218"].Value = "";
             h253.Range["B219"].Value = "ABRIL";
             // Dividend credit table: the headers are in row 333 and the totals in row 334, with no
             // rows in between for detail.
@@ -368,7 +367,7 @@ namespace GALLALIX
             h253.Range["B223"].Value = "AGOSTO";
             h253.Range["C223"].Value = "";
             h253.Range["B224"].Value = "SEPTIEMBRE";
-            h253.Range["C244"].Value = "";
+            h253.Range["C224"].Value = "";
             h253.Range["B225"].Value = "OCTUBRE";
             h253.Range["C225"].Value = "";
             h253.Range["B226"].Value = "NOVIEMBRE";
@@ -777,7 +776,7 @@ namespace GALLALIX
             h253.Range["B414"].Value = "A CARGO";
             h253.Range["C414"].Value = "";
             h253.Range["B415"].Value = "PAGADA";
-            h253.Range["C315"].Value = "";
+            h253.Range["C415"].Value = "";
             h253.Range["B416"].Value = "PERIODO";
             h253.Range["C416"].Value = "IMPUESTO A CARGO";
             h253.Range["D416"].Value = "ESTATUS";

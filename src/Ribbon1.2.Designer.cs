@@ -280,7 +280,7 @@ namespace GALLALIX
                             hs.Range["F4"].Activate();
                             if (hs.Range["G2"].Value == "A CARGO")
                             {
-                                for (int i = 4; i < rg.Row; i++)
+                                for (int i = 4; i <= rg.Row; i++)
                                 {
                                     hs.Range["H" + i].FormulaLocal = "=SI(F2=0,0,SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O$" + iul + ",CFDIR!$E$2:$E$" + iul + ",F" + i + ",CFDIR!$S$2:$S$" + iul + ",\">0\",CFDIR!$L$2:$L$" + iul + ",$F$2))";
                                     hs.Range["J" + i].FormulaLocal = "=SI(F2=0,0,SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O$" + iul + ",CFDIR!$E$2:$E$" + iul + ",F" + i + ",CFDIR!$R$2:$R$" + iul + ",\">0\",CFDIR!$L$2:$L$" + iul + ",$F$2))";
@@ -292,7 +292,7 @@ namespace GALLALIX
                             {
                                 if (hs.Range["G2"].Value == "A FAVOR")
                                 {
-                                    for (int i = 4; i < rg.Row; i++)
+                                    for (int i = 4; i <= rg.Row; i++)
                                     {
                                         hs.Range["H" + i].FormulaLocal = "=SI(F2=0,0,SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + iul + ",CFDIE!$E$2:$E$" + iul + ",F" + i + ",CFDIE!$S$2:$S$" + iul + ",\">0\",CFDIE!$L$2:$L$" + iul + ",$F$2))";
                                         hs.Range["J" + i].FormulaLocal = "=SI(F2=0,0,SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + iul + ",CFDIE!$E$2:$E$" + iul + ",F" + i + ",CFDIE!$R$2:$R$" + iul + ",\">0\",CFDIE!$L$2:$L$" + iul + ",$F$2))";

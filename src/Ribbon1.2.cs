@@ -119,8 +119,11 @@ namespace GALLALIX
                         WSRCONTA.Activate();
                         Aux10 aux = new Aux10();
                         aux.CargaRCONTA();
+                        Excel.Worksheet WSISRA = (Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["ISRA"];
+                        WSISRA.Unprotect(4954);
                         Aux20 auxx = new Aux20();
                         auxx.CargaISRA();
+                        WSISRA.Protect(4954);
                         WSRCONTA.Range["A6"].Activate();
                         WSRCONTA.Protect(4954);
                     }

@@ -79,7 +79,7 @@ namespace GALLALIX
                     wscatalogo.Application.ScreenUpdating = false;
                     // The catalog rows are written starting at A4. Rows 1 to 3 hold the header,
                     // the path and its fields, which stay above the frozen split.
-                    wscatalogo.Application.Range["A4"].Value = claseXML.NCdatos(RutaXML);
+                    claseXML.NCdatos(RutaXML);
                     wscatalogo.Application.ScreenUpdating = true;
                     System.Windows.Forms.MessageBox.Show("EL CATALOGO XML SE CARGO CORRECTAMENTE", "AVISO DE LA APLICACION", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     break;
@@ -156,8 +156,11 @@ namespace GALLALIX
                             Aux12 auxINF = new Aux12();
                             auxINF.CargaFINF();
                             //Rutinas 2 mostrar INPC
+                            Excel.Worksheet wsINPCinf = Globals.ThisWorkbook.Application.Sheets["INPC"];
+                            wsINPCinf.Unprotect(Password: 4954);
                             Aux13 auxINPC = new Aux13();
                             auxINPC.CargaINPC();
+                            wsINPCinf.Protect(4954);
                             //Rutinas 3 columna utilidad
                             wsinf.Range["A6"].Activate();
                             wsinf.Range["A1"].Activate();

@@ -78,7 +78,7 @@ namespace GALLALIX
                     // workbook's local formula language; setting Formula instead would expect the
                     // English function names. The trailing number is the month being counted in
                     // column E.
-                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 1);
+                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 1 + ")");
                     // C3 holds the short month label matching the number used in B3's formula, so
                     // ENE goes with 1 and DIC with 12.
                     wX.get_Range("C3").Value = "ENE";
@@ -89,7 +89,7 @@ namespace GALLALIX
                     if (w1.Name != "RNOM") { MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     wX.Unprotect(4954);
                     Aux22 Pv2 = new Aux22(); Pv2.M2();
-                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 2);
+                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 2 + ")");
                     wX.get_Range("C3").Value = "FEB";
                     wX.Protect(4954);
                 }
@@ -98,7 +98,7 @@ namespace GALLALIX
                     if (w1.Name != "RNOM") { MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     wX.Unprotect(4954);
                     Aux22 Pv3 = new Aux22(); Pv3.M3();
-                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 3);
+                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 3 + ")");
                     wX.get_Range("C3").Value = "MAR";
                     wX.Protect(4954);
                 }
@@ -107,7 +107,7 @@ namespace GALLALIX
                     if (w1.Name != "RNOM") { MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     wX.Unprotect(4954);
                     Aux22 Pv4 = new Aux22(); Pv4.M4();
-                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 4);
+                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 4 + ")");
                     wX.get_Range("C3").Value = "ABR";
                     wX.Protect(4954);
                 }
@@ -116,7 +116,7 @@ namespace GALLALIX
                     if (w1.Name != "RNOM") { MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     wX.Unprotect(4954);
                     Aux22 Pv5 = new Aux22(); Pv5.M5();
-                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 5);
+                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 5 + ")");
                     wX.get_Range("C3").Value = "MAY";
                     wX.Protect(4954);
                 }
@@ -125,7 +125,7 @@ namespace GALLALIX
                     if (w1.Name != "RNOM") { MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     wX.Unprotect(4954);
                     Aux22 Pv6 = new Aux22(); Pv6.M6();
-                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 6);
+                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 6 + ")");
                     wX.get_Range("C3").Value = "JUN";
                     wX.Protect(4954);
                 }
@@ -134,7 +134,7 @@ namespace GALLALIX
                     if (w1.Name != "RNOM") { MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     wX.Unprotect(4954);
                     Aux22 Pv7 = new Aux22(); Pv7.M7();
-                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 7);
+                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 7 + ")");
                     wX.get_Range("C3").Value = "JUL";
                     wX.Protect(4954);
                 }
@@ -143,7 +143,7 @@ namespace GALLALIX
                     if (w1.Name != "RNOM") { MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     wX.Unprotect(4954);
                     Aux22 Pv8 = new Aux22(); Pv8.M8();
-                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 8);
+                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 8 + ")");
                     wX.get_Range("C3").Value = "AGO";
                     wX.Protect(4954);
                 }
@@ -152,7 +152,7 @@ namespace GALLALIX
                     if (w1.Name != "RNOM") { MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     wX.Unprotect(4954);
                     Aux22 Pv9 = new Aux22(); Pv9.M9();
-                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 9);
+                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 9 + ")");
                     wX.get_Range("C3").Value = "SEP";
                     wX.Protect(4954);
                 }
@@ -161,7 +161,7 @@ namespace GALLALIX
                     if (w1.Name != "RNOM") { MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     wX.Unprotect(4954);
                     Aux22 Pv10 = new Aux22(); Pv10.M10();
-                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 10);
+                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 10 + ")");
                     wX.get_Range("C3").Value = "OCT";
                     wX.Protect(4954);
                 }
@@ -170,7 +170,7 @@ namespace GALLALIX
                     if (w1.Name != "RNOM") { MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     wX.Unprotect(4954);
                     Aux22 Pv11 = new Aux22(); Pv11.M11();
-                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 11);
+                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 11 + ")");
                     wX.get_Range("C3").Value = "NOV";
                     wX.Protect(4954);
                 }
@@ -179,7 +179,7 @@ namespace GALLALIX
                     if (w1.Name != "RNOM") { MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     wX.Unprotect(4954);
                     Aux22 Pv12 = new Aux22(); Pv12.M12();
-                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 12);
+                    wX.get_Range("B3").FormulaLocal = ("=CONTAR.SI(CFDIN!E2:E" + nrf + "," + 12 + ")");
                     wX.get_Range("C3").Value = "DIC";
                     wX.Protect(4954);
                 }

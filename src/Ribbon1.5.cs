@@ -172,8 +172,8 @@ namespace GALLALIX
 
         /// <summary>
         /// Sorts the CFDI sheets in place. CFDIN has a layout of its own (A:AO, sorted by date in
-        /// D) and cannot be sorted by folio. CFDIE, CFDIC and CFDIR share A:AF, with the date in B
-        /// and the folio in D.
+        /// D) and cannot be sorted by folio. CFDIE and CFDIC are sorted over A:AF and CFDIR over A:AG
+        /// (its extra FORMA PAGO column), with the date in B and the folio in D.
         /// </summary>
         private void dropDown2_SelectionChanged(object sender, Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs e)
         {
@@ -185,11 +185,14 @@ namespace GALLALIX
                 string seleccion = dropDown2.SelectedItem.Label;
                 if (seleccion == "SELECT")
                     return;
+                // COMPROBANTES leaves the CFDI sheets protected, and a protected sheet cannot be sorted.
+                activeSheet.Unprotect(4954);
                 if (activeSheet.Name == "CFDIN")
                 {
                     if (seleccion == "FOLIO")
                     {
                         MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA");
+                        activeSheet.Protect(4954);
                         return;
                     }
 
@@ -216,7 +219,7 @@ namespace GALLALIX
                     {
                         // Folio sort uses column D here, the same column that holds the date on
                         // CFDIN.
-                        activeSheet.Sort.SetRange(activeSheet.Range["A1:AF" + rowsLimit]);
+                        activeSheet.Sort.SetRange(activeSheet.Range[(activeSheet.Name == "CFDIR" ? "A1:AG" : "A1:AF") + rowsLimit]);
                         activeSheet.Sort.Header = Excel.XlYesNoGuess.xlYes;
                         activeSheet.Sort.SortFields.Add(activeSheet.Range["D:D"], Excel.XlSortOn.xlSortOnValues, Excel.XlSortOrder.xlAscending);
                         activeSheet.Sort.Apply();
@@ -226,7 +229,7 @@ namespace GALLALIX
 
                     if (seleccion == "FECHA")
                     {
-                        activeSheet.Sort.SetRange(activeSheet.Range["A1:AF" + rowsLimit]);
+                        activeSheet.Sort.SetRange(activeSheet.Range[(activeSheet.Name == "CFDIR" ? "A1:AG" : "A1:AF") + rowsLimit]);
                         activeSheet.Sort.Header = Excel.XlYesNoGuess.xlYes;
                         activeSheet.Sort.SortFields.Add(activeSheet.Range["B:B"], Excel.XlSortOn.xlSortOnValues, Excel.XlSortOrder.xlAscending);
                         activeSheet.Sort.Apply();
@@ -234,6 +237,7 @@ namespace GALLALIX
                         MessageBox.Show("REGISTROS ORDENADOS POR FECHA", "AVISO DE LA APLICACION");
                     }
                 }
+                activeSheet.Protect(4954);
             }
             else
             {

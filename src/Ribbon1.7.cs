@@ -53,6 +53,7 @@ namespace GALLALIX
                             
                             // The sheet is made visible and activated before Aux17 fills it, so
                             // the fill runs against a shown, active sheet.
+                            sheet9a.Unprotect(4954);
                             sheet9a.Visible = XlSheetVisibility.xlSheetVisible;
                             sheet9a.Activate();
 
@@ -62,8 +63,7 @@ namespace GALLALIX
                             sheet9a.Range["A1"].Activate();
                             
 
-                            // Unlike the annual branches, DYP is not unprotected first. Protect is
-                            // only called after the fill.
+                            // DYP is protected again after the fill.
                             sheet9a.Protect(4954);
                         }
 

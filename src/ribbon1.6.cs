@@ -77,9 +77,9 @@ namespace GALLALIX
                     Excel.Range filega = Globals.ThisWorkbook.Application.Range["P1000"].get_End(Excel.XlDirection.xlUp);
                     filega.Select();
                     HC.Range["Q4"].Activate();
-                    // Fills rows 4 up to, but not including, the last filled P row; for example a
-                    // last P entry in row 20 gives formulas in rows 4 to 19.
-                    for (int i = 4; i < filega.Row; i++)
+                    // Fills rows 4 up to the last filled P row; for example a last P entry in row
+                    // 20 gives formulas in rows 4 to 20.
+                    for (int i = 4; i <= filega.Row; i++)
                     {
                         // Formulas are written in the local (Spanish) function names, so
                         // FormulaLocal needs a Spanish-language Excel. Each sums invoices for the

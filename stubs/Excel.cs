@@ -255,21 +255,21 @@ namespace Microsoft.Office.Interop.Excel
             return Convert.ToString(cell.Value, CultureInfo.InvariantCulture);
         }
 
-        static readonly Regex AreaRx = new Regex(@"^\$?([A-Z]{0,3})\$?(\d*)(?::\$?([A-Z]{0,3})\$?(\d*))?$", RegexOptions.IgnoreCase);
+        static readonly Regex AddressRx = new Regex(@"^\$?([A-Z]{0,3})\$?(\d*)$", RegexOptions.IgnoreCase);
 
+        /// <summary>Areas of an address: A1, A1:B2, A:C, 3:5, chained (A2:A3:A29) and comma unions.</summary>
         internal static Area[] ParseAddress(string address)
         {
             var areas = new List<Area>();
             foreach (var part in address.Split(','))
             {
-                var m = AreaRx.Match(part.Trim());
-                if (!m.Success || (m.Groups[1].Value == "" && m.Groups[2].Value == ""))
+                var refs = part.Split(':').Select(r => AddressRx.Match(r.Trim())).ToList();
+                if (refs.Any(m => !m.Success || m.Value == ""))
                     throw new COMException("Exception from HRESULT: 0x800A03EC (bad address '" + address + "')");
-                string c1 = m.Groups[1].Value, r1 = m.Groups[2].Value;
-                string c2 = m.Groups[3].Success ? m.Groups[3].Value : c1, r2 = m.Groups[4].Success ? m.Groups[4].Value : r1;
-                areas.Add(new Area(
-                    r1 == "" ? 1 : int.Parse(r1), c1 == "" ? 1 : ColumnNumber(c1),
-                    r2 == "" ? MaxRow : int.Parse(r2), c2 == "" ? MaxCol : ColumnNumber(c2)));
+                int Row(Match m, int none) => m.Groups[2].Value == "" ? none : int.Parse(m.Groups[2].Value);
+                int Col(Match m, int none) => m.Groups[1].Value == "" ? none : ColumnNumber(m.Groups[1].Value);
+                areas.Add(new Area(refs.Min(m => Row(m, 1)), refs.Min(m => Col(m, 1)),
+                    refs.Max(m => Row(m, MaxRow)), refs.Max(m => Col(m, MaxCol))));
             }
             return areas.ToArray();
         }
