@@ -66,7 +66,7 @@ namespace GALLALIX.Tests
                     string answer = pending.Dequeue();
                     if (answer.StartsWith("file:"))
                     {
-                        All(form).OfType<ComboBox>().First().Text = answer.Substring(5);
+                        All(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answer.Substring(5);
                         answer = "Open";
                     }
                     All(form).OfType<Button>().First(b => b.Text.Replace("&", "") == answer).PerformClick();
