@@ -113,5 +113,34 @@ namespace GALLALIX.Tests
             w.Click("SELECCIONAR", "No");
             Assert.Equal(Microsoft.Office.Interop.Excel.XlSheetVisibility.xlSheetHidden, w.Sheet("CFDIE").Visible);
         }
+    
+        [Fact]
+        public void OrdenarSortsWholeRowsOfAProtectedSheet()
+        {
+            var w = Load("CFDIR", "pago.xml", "egreso.xml");
+            w.Pick("ORDENAR", "FOLIO", "OK");
+            Assert.Equal("NC7", w.Cell("CFDIR", "D2"));
+            Assert.Equal(1.0, w.Cell("CFDIR", "AG2"));
+            Assert.Equal("P15", w.Cell("CFDIR", "D3"));
+            Assert.Equal(3.0, w.Cell("CFDIR", "AG3"));
+            w.Pick("ORDENAR", "FECHA", "OK");
+            Assert.Equal("P15", w.Cell("CFDIR", "D2"));
+            Assert.Equal(3.0, w.Cell("CFDIR", "AG2"));
+            Assert.Equal(3.0, w.Cell("CFDIR", "AB1"));
+            Assert.True(w.Sheet("CFDIR").ProtectContents);
+
+            w.Pick("COMPROBANTES", "CFDIN");
+            w.Pick("ORDENAR", "FOLIO", "OK");
+            Assert.EndsWith("OPCION NO APLICABLE EN ESTA HOJA", w.Dialogs[w.Dialogs.Count - 1]);
+        }
+
+        [Fact]
+        public void VerXmlRefusesAPathThatIsNoXmlFile()
+        {
+            var w = Load("CFDIE", "emitido.xml");
+            w.Sheet("CFDIE").Range["D2"].Select();
+            w.Pick("COMPROBANTES", "VER XML", "OK");
+            Assert.StartsWith("AVISO DE LA APLICACION: NO SE LOCALIZO EL ARCHIVO XML", w.Dialogs[w.Dialogs.Count - 1]);
+        }
     }
 }

@@ -82,5 +82,27 @@ namespace GALLALIX.Tests
             Assert.Equal("INFORMACION PARA DECLARACION DEL EJERCICIO", w.Cell("DEJER", "B1"));
             Assert.True(w.Sheet("DEJER").ProtectContents);
         }
+
+        [Fact]
+        public void OcultarCarpetaHidesTheActiveSheetButNotInicio()
+        {
+            var w = new Workbook();
+            w.Pick("IVA MENSUAL", "HOJA DE CALCULO");
+            w.Click("OCULTAR CARPETA");
+            Assert.Equal(XlSheetVisibility.xlSheetHidden, w.Sheet("IVAM").Visible);
+
+            w.Host.Sheet("INICIO").Activate();
+            w.Click("OCULTAR CARPETA", "OK");
+            Assert.EndsWith("OPCION NO DISPONIBLE EN LA HOJA DE INICIO", w.Dialogs[w.Dialogs.Count - 1]);
+            Assert.Equal(XlSheetVisibility.xlSheetVisible, w.Sheet("INICIO").Visible);
+        }
+
+        [Fact]
+        public void ManualDeOperacionSaysWhereToAskForIt()
+        {
+            var w = new Workbook();
+            w.Pick("ACERCA DE", "MANUAL DE OPERACION", "OK");
+            Assert.Equal("AVISO DE LA APLICACION: SOLICITAR MANUAL:  info@soporte.example", w.Dialogs[0]);
+        }
     }
 }

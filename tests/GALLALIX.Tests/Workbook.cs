@@ -44,8 +44,9 @@ namespace GALLALIX.Tests
 
         /// <summary>
         /// Runs a job; each dialog it shows gets the next answer: the caption of a button to
-        /// press ("Yes", "No", "OK", "Cancel"), or "file:PATH" for a file dialog. A dialog with no
-        /// answer left, or one still open after 20 s, is closed and fails the test.
+        /// press ("Yes", "No", "OK", "Cancel"), "file:PATH" for a file dialog or "text:VALUE" for an
+        /// input box. A dialog with no answer left, or one still open after 20 s, is closed and
+        /// fails the test.
         /// </summary>
         public void Run(Action job, params string[] answers)
         {
@@ -68,6 +69,11 @@ namespace GALLALIX.Tests
                     {
                         All(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answer.Substring(5);
                         answer = "Open";
+                    }
+                    if (answer.StartsWith("text:"))
+                    {
+                        All(form).OfType<TextBox>().First().Text = answer.Substring(5);
+                        answer = "OK";
                     }
                     All(form).OfType<Button>().First(b => b.Text.Replace("&", "") == answer).PerformClick();
                 }

@@ -1,0 +1,89 @@
+using System.IO;
+using Microsoft.Office.Interop.Excel;
+using Xunit;
+
+namespace GALLALIX.Tests
+{
+    /// <summary>ISR PROVISIONAL, ISR DEL EJERCICIO, EDO DE RES, IVA MENSUAL, FACTORES, DECLARACIONES and IMPRIMIR.</summary>
+    public class ImpuestosTests
+    {
+        [Fact]
+        public void IsrMonthWithholdingsFilterOnThePaymentMonth()
+        {
+            var w = new Workbook();
+            w.Pick("ISR PROVISIONAL", "HOJA DE CALCULO");
+            Assert.Equal("ISRM", w.Active.Name);
+            w.Pick("ISR PROVISIONAL", "P01");
+            Assert.Equal("=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S2,CFDIE!$L$2:$L2,1)", w.Formula("ISRM", "B19"));
+            w.Pick("ISR PROVISIONAL", "P12");
+            Assert.EndsWith(",CFDIE!$L$2:$L2,12)", w.Formula("ISRM", "M19"));
+            w.Pick("ISR PROVISIONAL", "P00");
+            Assert.Null(w.Cell("ISRM", "B19"));
+        }
+
+        [Fact]
+        public void SheetsLeftProtectedByOneJobCanBeRefilledByAnother()
+        {
+            var w = new Workbook();
+            w.Pick("ISR DEL EJERCICIO", "CALCULO ANUAL");
+            Assert.True(w.Sheet("ISRA").ProtectContents);
+            w.Pick("EDO DE RES", "HOJA DE CALCULO");
+            Assert.Equal("RESULTADO CONTABLE DEL EJERCICIO", w.Cell("RCONTA", "A1"));
+            Assert.True(w.Sheet("ISRA").ProtectContents);
+
+            w.Pick("FACTORES", "INPC");
+            w.Pick("FACTORES", "INFLACION");
+            Assert.Equal("CALCULO DEL FACTOR INFLACIONARIO DEL EJERCICIO", w.Cell("FINF", "A1"));
+            Assert.True(w.Sheet("INPC").ProtectContents);
+
+            w.Pick("DECLARACIONES", "MENSUAL");
+            w.Pick("DECLARACIONES", "MENSUAL");
+            Assert.Equal("DYP", w.Active.Name);
+            Assert.True(w.Sheet("DYP").ProtectContents);
+        }
+
+        [Fact]
+        public void DiotReachesTheLastSupplier()
+        {
+            var w = new Workbook();
+            w.Pick("IVA MENSUAL", "HOJA DE CALCULO");
+            var ivam = w.Sheet("IVAM");
+            ivam.Unprotect(4954);
+            ivam.Range["P4"].Value = "PRO840101XY1";
+            ivam.Range["P5"].Value = "BEBJ800101AB1";
+            ivam.Protect(4954);
+            w.Pick("IVA MENSUAL", "M03");
+            Assert.Equal("03", w.Cell("IVAM", "R1"));
+            w.Pick("IVA MENSUAL", "DIOT");
+            Assert.Contains("CFDIR!$E$2:$E$500,P5,", w.Formula("IVAM", "Q5"));
+            Assert.Null(w.Cell("IVAM", "Q6"));
+        }
+
+        [Fact]
+        public void EjercicioMonthsAreListedOnce()
+        {
+            var w = new Workbook();
+            w.Pick("DECLARACIONES", "DEL EJERCICIO");
+            Assert.Equal("SEP", w.Cell("DEJER", "B64"));
+            Assert.Null(w.Cell("DEJER", "B65"));
+            Assert.Equal("OCT", w.Cell("DEJER", "B66"));
+        }
+
+        [Fact]
+        public void ImprimirPrintsTheReportOrCancels()
+        {
+            var w = new Workbook();
+            w.Sheet("INICIO").Range["B5"].Value = "AV. CONSTITUCION 100, MONTERREY";
+            var printer = new StringWriter();
+            w.Host.Application.Printer = printer;
+            w.Pick("IMPRIMIR", "RESULTADO CONTABLE", "Yes");
+            Assert.Contains("RESULTADO CONTABLE DEL EJERCICIO", printer.ToString());
+            Assert.Contains("AV. CONSTITUCION 100, MONTERREY", printer.ToString());
+            Assert.Equal(XlSheetVisibility.xlSheetHidden, w.Sheet("RCONTA").Visible);
+
+            w.Pick("IMPRIMIR", "CALCULO ANUAL ISR", "No", "OK");
+            Assert.EndsWith("OPCION CANCELADA", w.Dialogs[w.Dialogs.Count - 1]);
+            Assert.DoesNotContain("CALCULO DEL IMPUESTO SOBRE LA RENTA", printer.ToString());
+        }
+    }
+}
