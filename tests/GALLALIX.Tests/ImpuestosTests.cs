@@ -85,5 +85,28 @@ namespace GALLALIX.Tests
             Assert.EndsWith("OPCION CANCELADA", w.Dialogs[w.Dialogs.Count - 1]);
             Assert.DoesNotContain("CALCULO DEL IMPUESTO SOBRE LA RENTA", printer.ToString());
         }
+
+        [Fact]
+        public void FactoresLayOutUtilidadAndCalculateInflationOnFinfOnly()
+        {
+            var w = new Workbook();
+            w.Pick("FACTORES", "UTILIDAD");
+            Assert.Equal("DETERMINACION DEL FACTOR DE UTILIDAD FISCAL DEL EJERCICIO", w.Cell("FUTI", "A1"));
+            w.Pick("FACTORES", "CALCULAR", "OK");
+            Assert.EndsWith("OPCION NO APLICABLE EN ESTA HOJA", w.Dialogs[w.Dialogs.Count - 1]);
+            w.Pick("FACTORES", "INFLACION");
+            w.Pick("FACTORES", "CALCULAR", "OK");
+            Assert.EndsWith("FACTOR DE UTILIDAD CALCULADO", w.Dialogs[w.Dialogs.Count - 1]);
+            Assert.Equal("=BUSCARX($A6,XMLB!$A$4:$A5000,XMLB!$E$4:$E$5000,0,0,1)", w.Formula("FINF", "C6"));
+        }
+
+        [Fact]
+        public void ConciliacionLaysOutIsrc()
+        {
+            var w = new Workbook();
+            w.Pick("ISR DEL EJERCICIO", "CONCILIACION");
+            Assert.Equal("ISRC", w.Active.Name);
+            Assert.Equal("CONCILIACION FISCAL / CONTABLE", w.Cell("ISRC", "A1"));
+        }
     }
 }
