@@ -33,7 +33,7 @@ namespace GALLALIX.Start
                     switch (p[0].ToLowerInvariant())
                     {
                         case "": break;
-                        case "quit": return 0;
+                        case "quit": host.Workbook.PerformShutdown(); return 0;
                         case "ribbon": host.PrintRibbon(Console.Out); break;
                         case "sheet": host.Sheet(arg).Activate(); break;
                         case "select": host.Application.Range[arg].Select(); break;
@@ -60,6 +60,7 @@ namespace GALLALIX.Start
                 }
                 Console.WriteLine("Hoja activa: " + host.Application.ActiveSheet.Name + "  celda: " + host.Application.ActiveCell.Address);
             }
+            host.Workbook.PerformShutdown();
             return 0;
         }
     }

@@ -36,7 +36,7 @@ namespace Microsoft.Office.Interop.Excel
     public class Application
     {
         internal Worksheet active;
-        public Application() { Sheets = new Sheets(this); }
+        public Application() { Sheets = new Sheets(); }
         public Sheets Sheets { get; }
         public Sheets Worksheets => Sheets;
         public Worksheet ActiveSheet => active;
@@ -76,7 +76,6 @@ namespace Microsoft.Office.Interop.Excel
     public class Sheets : IEnumerable
     {
         internal readonly List<Worksheet> list = new List<Worksheet>();
-        internal Sheets(Application app) { }
         public int Count => list.Count;
         public Worksheet this[object Index] =>
             Index is int i ? list[i - 1]
@@ -305,9 +304,7 @@ namespace Microsoft.Office.Interop.Excel
 
         Area First => areas[0];
         public Application Application => ws.Application;
-        public Worksheet Worksheet => (Worksheet)ws;
         public int Row => First.R1;
-        public int Column => First.C1;
         public string Address => string.Join(",", areas.Select(a =>
             _Worksheet.ColumnName(a.C1) + a.R1 + (a.Size > 1 ? ":" + _Worksheet.ColumnName(a.C2) + a.R2 : "")));
 
