@@ -9,7 +9,7 @@ namespace GALLALIX.Start
     ///   sheet NAME              activate a sheet
     ///   select ADDRESS          select a cell or range of the active sheet (A5, A5:C9)
     ///   type ADDRESS VALUE      type a value into a cell of the active sheet
-    ///   show ADDRESS            show the cells of a range of the active sheet
+    ///   show ADDRESS            show the cells of a range of the active sheet (marks rows a filter hid)
     ///   pick DROPDOWN / ITEM    pick an item of a dropdown (name or label, e.g. pick NOMINAS / M3)
     ///   click BUTTON            click a button (name or label, e.g. click SELECCIONAR)
     ///   ribbon                  print the ribbon again
@@ -44,7 +44,7 @@ namespace GALLALIX.Start
                         case "show":
                             foreach (Excel.Range cell in host.Application.Range[arg])
                                 if (cell.Value != null)
-                                    Console.WriteLine(cell.Address + " = " + cell.Formula);
+                                    Console.WriteLine(cell.Address + " = " + cell.Formula + (cell.EntireRow.Hidden ? "  (fila oculta)" : ""));
                             break;
                         case "pick":
                             string[] d = arg.Split(new[] { '/' }, 2);
@@ -58,6 +58,8 @@ namespace GALLALIX.Start
                 {
                     Console.WriteLine("ERROR: " + (ex.InnerException ?? ex).Message);
                 }
+                // Excel pumps its window messages between commands (a job's SendKeys lands there).
+                System.Windows.Forms.Application.DoEvents();
                 Console.WriteLine("Hoja activa: " + host.Application.ActiveSheet.Name + "  celda: " + host.Application.ActiveCell.Address);
             }
             host.Workbook.PerformShutdown();

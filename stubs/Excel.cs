@@ -50,7 +50,8 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// Opens a workbook file: one sheet a line, "code name, tab, sheet name", in tab order,
-        /// optionally followed by "tab, address=number format" items; '#' starts a comment.
+        /// optionally followed by "tab, address=number format" and "tab, address unlocked" items;
+        /// '#' starts a comment.
         /// </summary>
         public void Open(string path)
         {
@@ -60,8 +61,9 @@ namespace Microsoft.Office.Interop.Excel
                 if (f.Length < 2) continue;
                 var ws = new Worksheet(this, f[0], f[1]);
                 Sheets.list.Add(ws);
-                foreach (var fmt in f.Skip(2))
-                    ws.get_Range(fmt.Split('=')[0]).NumberFormat = fmt.Substring(fmt.IndexOf('=') + 1);
+                foreach (var item in f.Skip(2))
+                    if (item.EndsWith(" unlocked")) ws.get_Range(item.Split(' ')[0]).Locked = false;
+                    else ws.get_Range(item.Split('=')[0]).NumberFormat = item.Substring(item.IndexOf('=') + 1);
             }
             active = Sheets.list[0];
         }

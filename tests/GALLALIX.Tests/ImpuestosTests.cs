@@ -47,11 +47,8 @@ namespace GALLALIX.Tests
         {
             var w = new Workbook();
             w.Pick("IVA MENSUAL", "HOJA DE CALCULO");
-            var ivam = w.Sheet("IVAM");
-            ivam.Unprotect(4954);
-            ivam.Range["P4"].Value = "PRO840101XY1";
-            ivam.Range["P5"].Value = "BEBJ800101AB1";
-            ivam.Protect(4954);
+            w.Sheet("IVAM").Range["P4"].Value = "PRO840101XY1";
+            w.Sheet("IVAM").Range["P5"].Value = "BEBJ800101AB1";
             w.Pick("IVA MENSUAL", "M03");
             Assert.Equal("03", w.Cell("IVAM", "R1"));
             w.Pick("IVA MENSUAL", "DIOT");

@@ -55,10 +55,8 @@ namespace GALLALIX.Tests
         {
             var w = Ret();
             var ret = w.Sheet("RET");
-            ret.Unprotect(4954);
             ret.Range["F4"].Value = "PRO840101XY1";
             ret.Range["F5"].Value = "BEBJ800101AB1";
-            ret.Protect(4954);
             ret.Range["G2"].Value = "A CARGO";
             w.Pick("RETENCIONES", "RETXRFC");
             Assert.Contains("CFDIR!$E$2:$E$500,F5,", w.Formula("RET", "H5"));
