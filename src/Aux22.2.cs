@@ -35,7 +35,6 @@ namespace GALLALIX
             string i12 = h4.Range["Z1"].Value != null ? h4.Range["Z1"].Value.ToString() : "2";
             string mes = $"CFDIN!$E$2:$E{i11},{n}";
             string acum = $"CFDIN!$E$2:$E{i11},\">0\",CFDIN!$E$2:$E{i11},\"<{n + 1}\"";
-            string Suma(string col, string criterio) => $"=SUMAR.SI.CONJUNTO(CFDIN!${col}$2:${col}{i11},{criterio})";
 
             // Percepciones by SAT code (rows 5 to 12), gravado and exento pairs of CFDIN columns.
             string[,] percepciones =
@@ -44,29 +43,29 @@ namespace GALLALIX
             };
             for (int i = 0; i < 8; i++)
             {
-                h22.Range["C" + (i + 5)].FormulaLocal = Suma(percepciones[i, 0], mes);
-                h22.Range["D" + (i + 5)].FormulaLocal = Suma(percepciones[i, 1], mes);
-                h22.Range["E" + (i + 5)].FormulaLocal = Suma(percepciones[i, 0], acum);
-                h22.Range["F" + (i + 5)].FormulaLocal = Suma(percepciones[i, 1], acum);
+                h22.Range["C" + (i + 5)].FormulaLocal = Suma(percepciones[i, 0], i11, mes);
+                h22.Range["D" + (i + 5)].FormulaLocal = Suma(percepciones[i, 1], i11, mes);
+                h22.Range["E" + (i + 5)].FormulaLocal = Suma(percepciones[i, 0], i11, acum);
+                h22.Range["F" + (i + 5)].FormulaLocal = Suma(percepciones[i, 1], i11, acum);
             }
             foreach (string c in new[] { "C", "D", "E", "F" })
                 h22.Range[c + "13"].FormulaLocal = $"={c}14-SUMA({c}5:{c}12)";
-            h22.Range["C14"].FormulaLocal = Suma("K", mes);
-            h22.Range["D14"].FormulaLocal = Suma("L", mes);
-            h22.Range["E14"].FormulaLocal = Suma("K", acum);
-            h22.Range["F14"].FormulaLocal = Suma("L", acum);
-            h22.Range["C15"].FormulaLocal = Suma("AK", mes);
-            h22.Range["E15"].FormulaLocal = Suma("AK", acum);
+            h22.Range["C14"].FormulaLocal = Suma("K", i11, mes);
+            h22.Range["D14"].FormulaLocal = Suma("L", i11, mes);
+            h22.Range["E14"].FormulaLocal = Suma("K", i11, acum);
+            h22.Range["F14"].FormulaLocal = Suma("L", i11, acum);
+            h22.Range["C15"].FormulaLocal = Suma("AK", i11, mes);
+            h22.Range["E15"].FormulaLocal = Suma("AK", i11, acum);
 
             // Deducciones (rows 17 to 22 by code, 24 the total, 23 the rest): month in C, year to date in E.
             string[] deducciones = { "AE", "AD", "AF", "AG", "AH", "AI" };
             for (int i = 0; i < 6; i++)
             {
-                h22.Range["C" + (i + 17)].FormulaLocal = Suma(deducciones[i], mes);
-                h22.Range["E" + (i + 17)].FormulaLocal = Suma(deducciones[i], acum);
+                h22.Range["C" + (i + 17)].FormulaLocal = Suma(deducciones[i], i11, mes);
+                h22.Range["E" + (i + 17)].FormulaLocal = Suma(deducciones[i], i11, acum);
             }
-            h22.Range["C24"].FormulaLocal = Suma("AC", mes);
-            h22.Range["E24"].FormulaLocal = Suma("AC", acum);
+            h22.Range["C24"].FormulaLocal = Suma("AC", i11, mes);
+            h22.Range["E24"].FormulaLocal = Suma("AC", i11, acum);
             h22.Range["C23"].FormulaLocal = "=C24-SUMA(C17:C22)";
             h22.Range["E23"].FormulaLocal = "=E24-SUMA(E17:E22)";
 
@@ -81,6 +80,12 @@ namespace GALLALIX
             h22.Range["F27"].FormulaLocal = "=F14*F26";
             h22.Range["F28"].FormulaLocal = "=F14-F27";
             h22.Range["F30"].FormulaLocal = @"=SI(E29=""SOLO AJUSTE"",F29,F28+F29)";
+        }
+
+        /// <summary>SUMAR.SI.CONJUNTO over column col of CFDIN, rows 2 to i11, with the criteria given.</summary>
+        private static string Suma(string col, string i11, string criterio)
+        {
+            return $"=SUMAR.SI.CONJUNTO(CFDIN!${col}$2:${col}{i11},{criterio})";
         }
     }
 }

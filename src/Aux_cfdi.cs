@@ -1,6 +1,6 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Office.Interop.Excel;
@@ -30,34 +30,29 @@ namespace GALLALIX
 
         public void Control_Expedidos(OpenFileDialog dialogo)
         {
-            Carga(dialogo, h2, "AB", Variables.CFDI.TopeCFDI, d => Fila(d, false));
+            Carga(dialogo, h2, "AB", Variables.CFDI.TopeCFDI);
         }
 
         public void Control_Recibidos(OpenFileDialog dialogo)
         {
-            Carga(dialogo, h3, "AB", Variables.CFDI.TopeCFDI, d => Fila(d, true));
+            Carga(dialogo, h3, "AB", Variables.CFDI.TopeCFDI);
         }
 
         public void Control_Cancelados(OpenFileDialog dialogo)
         {
-            Carga(dialogo, h4, "Z", Variables.CFDI.TopeCFDI, d => new object[]
-            {
-                d.Ruta, d.Fecha, d.Uuid, d.Folio, d.ReceptorRfc, d.ReceptorNombre, d.Tipo, d.Moneda, d.TipoCambio,
-                d.Descuento, d.SubTotal, d.Total, d.SubTotal - d.Descuento, d.IvaTras, d.Ieps, d.IvaRet, d.IsrRet,
-                d.Total * d.TipoCambio, d.Exento, d.Base0, d.Base8, d.Base16, d.EmisorRfc, d.Version, d.Fecha.ToString("yyyyMM")
-            });
+            Carga(dialogo, h4, "Z", Variables.CFDI.TopeCFDI);
         }
 
         public void Control_Nominas(OpenFileDialog dialogo)
         {
-            Carga(dialogo, h5, "AP", Variables.CFDI.TopeCFDIN, FilaNomina);
+            Carga(dialogo, h5, "AP", Variables.CFDI.TopeCFDIN);
         }
 
         /// <summary>
         /// Shows the dialog and appends a row per CFDI picked; files that are not CFDI (or, for
         /// payroll, have no nómina complement) are left out and counted in the final message.
         /// </summary>
-        private void Carga(OpenFileDialog dialogo, Worksheet hoja, string columnaUltima, int tope, Func<Comprobante, object[]> fila)
+        private void Carga(OpenFileDialog dialogo, Worksheet hoja, string columnaUltima, int tope)
         {
             dialogo.Multiselect = true;
             dialogo.Filter = "Archivos xml|*.xml";
@@ -73,9 +68,17 @@ namespace GALLALIX
                 object[] valores;
                 try
                 {
-                    valores = fila(new Comprobante(ruta));
+                    valores = Fila(hoja, new Comprobante(ruta));
                 }
-                catch (Exception ex) when (ex is XmlException || ex is FormatException || ex is InvalidOperationException)
+                catch (XmlException)
+                {
+                    continue;
+                }
+                catch (FormatException)
+                {
+                    continue;
+                }
+                catch (InvalidOperationException)
                 {
                     continue;
                 }
@@ -90,11 +93,23 @@ namespace GALLALIX
             MessageBox.Show("SE CARGARON " + cargados + " CFDI DE " + dialogo.FileNames.Length + " ARCHIVOS SELECCIONADOS", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        /// <summary>The row of one CFDI for the sheet it is loaded into.</summary>
+        private object[] Fila(Worksheet hoja, Comprobante d)
+        {
+            if (hoja == h2) return FilaComprobante(d, false);
+            if (hoja == h3) return FilaComprobante(d, true);
+            if (hoja == h4) return FilaCancelado(d);
+            return FilaNomina(d);
+        }
+
         /// <summary>Row of CFDIE (issued: the counterpart is the receptor) or CFDIR (received: the emisor).</summary>
-        private static object[] Fila(Comprobante d, bool recibido)
+        private static object[] FilaComprobante(Comprobante d, bool recibido)
         {
             DateTime? pago = d.FechaPago;
-            object[] valores =
+            object dias = null;
+            if (pago != null)
+                dias = (pago.Value.Date - d.Fecha.Date).Days;
+            List<object> valores = new List<object>
             {
                 d.Ruta, d.Fecha, d.Uuid, d.Folio,
                 recibido ? d.EmisorRfc : d.ReceptorRfc, recibido ? d.EmisorNombre : d.ReceptorNombre,
@@ -102,10 +117,24 @@ namespace GALLALIX
                 d.SubTotal, d.Descuento, d.SubTotal - d.Descuento, d.IvaTras, d.Ieps, d.IvaRet, d.IsrRet,
                 d.Total * d.TipoCambio, d.Exento, d.Base0, d.Base8, d.Base16,
                 recibido ? d.ReceptorRfc : d.EmisorRfc, pago, d.Version, d.Fecha.ToString("yyyyMM"),
-                d.Fecha.ToString("yyyyMM"), pago?.ToString("yyyyMM"), (pago?.Date - d.Fecha.Date)?.Days,
-                d.Tipo == "P" ? d.Documentos : (int?)null, d.FormaPago
+                d.Fecha.ToString("yyyyMM"), pago?.ToString("yyyyMM"), dias,
+                d.Tipo == "P" ? d.Documentos : (int?)null
             };
-            return recibido ? valores : valores.Take(32).ToArray();
+            // FORMA PAGO (AG) is a column of CFDIR only.
+            if (recibido)
+                valores.Add(d.FormaPago);
+            return valores.ToArray();
+        }
+
+        /// <summary>Row of CFDIC: a cancelled CFDI.</summary>
+        private static object[] FilaCancelado(Comprobante d)
+        {
+            return new object[]
+            {
+                d.Ruta, d.Fecha, d.Uuid, d.Folio, d.ReceptorRfc, d.ReceptorNombre, d.Tipo, d.Moneda, d.TipoCambio,
+                d.Descuento, d.SubTotal, d.Total, d.SubTotal - d.Descuento, d.IvaTras, d.Ieps, d.IvaRet, d.IsrRet,
+                d.Total * d.TipoCambio, d.Exento, d.Base0, d.Base8, d.Base16, d.EmisorRfc, d.Version, d.Fecha.ToString("yyyyMM")
+            };
         }
 
         private static readonly string[] Percepciones = { "001", "002", "003", "021", "023", "028", "029", "046" };
@@ -114,9 +143,11 @@ namespace GALLALIX
         /// <summary>Row of CFDIN: one payroll receipt (nómina 1.2 complement).</summary>
         private static object[] FilaNomina(Comprobante d)
         {
-            XmlNode n = d.Nodo("cfdi:Complemento/nomina12:Nomina") ?? throw new InvalidOperationException();
+            XmlNode n = d.Nodo("cfdi:Complemento/nomina12:Nomina");
+            if (n == null)
+                throw new InvalidOperationException();
             string fechaPago = Comprobante.Texto(n, "FechaPago");
-            var valores = new System.Collections.Generic.List<object>
+            List<object> valores = new List<object>
             {
                 d.Ruta, d.Uuid, Comprobante.Texto(d.Raiz, "LugarExpedicion"), d.Fecha, d.Fecha.Month, d.Folio, d.Tipo,
                 d.ReceptorRfc, d.ReceptorNombre, Comprobante.Numero(n, "TotalPercepciones"),
@@ -157,59 +188,96 @@ namespace GALLALIX
                 nm.AddNamespace("tfd", "http://www.sat.gob.mx/TimbreFiscalDigital");
                 nm.AddNamespace("pago10", "http://www.sat.gob.mx/Pagos");
                 nm.AddNamespace("nomina12", "http://www.sat.gob.mx/nomina12");
-                Raiz = doc.SelectSingleNode("/cfdi:Comprobante", nm) ?? throw new InvalidOperationException();
+                Raiz = doc.SelectSingleNode("/cfdi:Comprobante", nm);
+                if (Raiz == null)
+                    throw new InvalidOperationException();
                 Ruta = ruta;
             }
 
-            public XmlNode Nodo(string xpath) => Raiz.SelectSingleNode(xpath, nm);
+            public XmlNode Nodo(string xpath)
+            {
+                return Raiz.SelectSingleNode(xpath, nm);
+            }
 
-            public static string Texto(XmlNode nodo, string atributo) => nodo?.Attributes[atributo]?.Value;
+            public static string Texto(XmlNode nodo, string atributo)
+            {
+                return nodo?.Attributes[atributo]?.Value;
+            }
 
-            public static double Numero(XmlNode nodo, string atributo) =>
-                Texto(nodo, atributo) == null ? 0 : (double)decimal.Parse(Texto(nodo, atributo), CultureInfo.InvariantCulture);
+            public static double Numero(XmlNode nodo, string atributo)
+            {
+                if (Texto(nodo, atributo) == null)
+                    return 0;
+                return (double)decimal.Parse(Texto(nodo, atributo), CultureInfo.InvariantCulture);
+            }
 
             /// <summary>Sum of one attribute over the nodes the path selects (0 when none).</summary>
-            public double Suma(string xpath, string atributo) =>
-                (double)Raiz.SelectNodes(xpath, nm).Cast<XmlNode>()
-                    .Sum(x => Texto(x, atributo) == null ? 0m : decimal.Parse(Texto(x, atributo), CultureInfo.InvariantCulture));
+            public double Suma(string xpath, string atributo)
+            {
+                decimal suma = 0;
+                foreach (XmlNode x in Raiz.SelectNodes(xpath, nm))
+                    if (Texto(x, atributo) != null)
+                        suma += decimal.Parse(Texto(x, atributo), CultureInfo.InvariantCulture);
+                return (double)suma;
+            }
 
-            private string Traslado(string condicion) =>
-                "cfdi:Conceptos/cfdi:Concepto/cfdi:Impuestos/cfdi:Traslados/cfdi:Traslado[@Impuesto='002' and " + condicion + "]";
+            private string Traslado(string condicion)
+            {
+                return "cfdi:Conceptos/cfdi:Concepto/cfdi:Impuestos/cfdi:Traslados/cfdi:Traslado[@Impuesto='002' and " + condicion + "]";
+            }
 
-            public string Tipo => Texto(Raiz, "TipoDeComprobante");
-            public DateTime Fecha => DateTime.Parse(Texto(Raiz, "Fecha"), CultureInfo.InvariantCulture);
-            public string Uuid => Texto(Nodo("cfdi:Complemento/tfd:TimbreFiscalDigital"), "UUID");
-            public string Folio => Texto(Raiz, "Serie") + Texto(Raiz, "Folio");
-            public string EmisorRfc => Texto(Nodo("cfdi:Emisor"), "Rfc");
-            public string EmisorNombre => Texto(Nodo("cfdi:Emisor"), "Nombre");
-            public string ReceptorRfc => Texto(Nodo("cfdi:Receptor"), "Rfc");
-            public string ReceptorNombre => Texto(Nodo("cfdi:Receptor"), "Nombre");
-            public string Version => Texto(Raiz, "Version");
-            public string MetodoPago => Texto(Raiz, "MetodoPago");
-            public double SubTotal => Numero(Raiz, "SubTotal");
-            public double Descuento => Numero(Raiz, "Descuento");
+            public string Tipo { get { return Texto(Raiz, "TipoDeComprobante"); } }
+            public DateTime Fecha { get { return DateTime.Parse(Texto(Raiz, "Fecha"), CultureInfo.InvariantCulture); } }
+            public string Uuid { get { return Texto(Nodo("cfdi:Complemento/tfd:TimbreFiscalDigital"), "UUID"); } }
+            public string Folio { get { return Texto(Raiz, "Serie") + Texto(Raiz, "Folio"); } }
+            public string EmisorRfc { get { return Texto(Nodo("cfdi:Emisor"), "Rfc"); } }
+            public string EmisorNombre { get { return Texto(Nodo("cfdi:Emisor"), "Nombre"); } }
+            public string ReceptorRfc { get { return Texto(Nodo("cfdi:Receptor"), "Rfc"); } }
+            public string ReceptorNombre { get { return Texto(Nodo("cfdi:Receptor"), "Nombre"); } }
+            public string Version { get { return Texto(Raiz, "Version"); } }
+            public string MetodoPago { get { return Texto(Raiz, "MetodoPago"); } }
+            public double SubTotal { get { return Numero(Raiz, "SubTotal"); } }
+            public double Descuento { get { return Numero(Raiz, "Descuento"); } }
 
             // A payment ("P") carries its amounts, currency and form of payment in pago10:Pago.
-            private XmlNode Pago => Tipo == "P" ? Nodo("cfdi:Complemento/pago10:Pagos/pago10:Pago") : null;
-            public string Moneda => Pago != null ? Texto(Pago, "MonedaP") : Texto(Raiz, "Moneda");
-            public double TipoCambio => Texto(Pago ?? Raiz, Pago != null ? "TipoCambioP" : "TipoCambio") == null ? 1 : Numero(Pago ?? Raiz, Pago != null ? "TipoCambioP" : "TipoCambio");
-            public double Total => Pago != null ? Suma("cfdi:Complemento/pago10:Pagos/pago10:Pago", "Monto") : Numero(Raiz, "Total");
-            public string FormaPago => Pago != null ? Texto(Pago, "FormaDePagoP") : Texto(Raiz, "FormaPago");
-            public int Documentos => Raiz.SelectNodes("cfdi:Complemento/pago10:Pagos/pago10:Pago/pago10:DoctoRelacionado", nm).Count;
+            private XmlNode Pago { get { return Tipo == "P" ? Nodo("cfdi:Complemento/pago10:Pagos/pago10:Pago") : null; } }
+            public string Moneda { get { return Pago != null ? Texto(Pago, "MonedaP") : Texto(Raiz, "Moneda"); } }
+            public double TipoCambio
+            {
+                get
+                {
+                    XmlNode nodo = Pago != null ? Pago : Raiz;
+                    string atributo = Pago != null ? "TipoCambioP" : "TipoCambio";
+                    if (Texto(nodo, atributo) == null)
+                        return 1;
+                    return Numero(nodo, atributo);
+                }
+            }
+            public double Total { get { return Pago != null ? Suma("cfdi:Complemento/pago10:Pagos/pago10:Pago", "Monto") : Numero(Raiz, "Total"); } }
+            public string FormaPago { get { return Pago != null ? Texto(Pago, "FormaDePagoP") : Texto(Raiz, "FormaPago"); } }
+            public int Documentos { get { return Raiz.SelectNodes("cfdi:Complemento/pago10:Pagos/pago10:Pago/pago10:DoctoRelacionado", nm).Count; } }
 
             /// <summary>The date the CFDI is paid: FechaPago of a payment, Fecha of a PUE one, none for PPD.</summary>
-            public DateTime? FechaPago =>
-                Pago != null ? DateTime.Parse(Texto(Pago, "FechaPago"), CultureInfo.InvariantCulture)
-                : MetodoPago == "PUE" ? Fecha : (DateTime?)null;
+            public DateTime? FechaPago
+            {
+                get
+                {
+                    if (Pago != null)
+                        return DateTime.Parse(Texto(Pago, "FechaPago"), CultureInfo.InvariantCulture);
+                    if (MetodoPago == "PUE")
+                        return Fecha;
+                    return null;
+                }
+            }
 
-            public double IvaTras => Suma("cfdi:Impuestos/cfdi:Traslados/cfdi:Traslado[@Impuesto='002']", "Importe");
-            public double Ieps => Suma("cfdi:Impuestos/cfdi:Traslados/cfdi:Traslado[@Impuesto='003']", "Importe");
-            public double IvaRet => Suma("cfdi:Impuestos/cfdi:Retenciones/cfdi:Retencion[@Impuesto='002']", "Importe");
-            public double IsrRet => Suma("cfdi:Impuestos/cfdi:Retenciones/cfdi:Retencion[@Impuesto='001']", "Importe");
-            public double Exento => Suma(Traslado("@TipoFactor='Exento'"), "Base");
-            public double Base0 => Suma(Traslado("@TasaOCuota='0.000000'"), "Base");
-            public double Base8 => Suma(Traslado("@TasaOCuota='0.080000'"), "Base");
-            public double Base16 => Suma(Traslado("@TasaOCuota='0.160000'"), "Base");
+            public double IvaTras { get { return Suma("cfdi:Impuestos/cfdi:Traslados/cfdi:Traslado[@Impuesto='002']", "Importe"); } }
+            public double Ieps { get { return Suma("cfdi:Impuestos/cfdi:Traslados/cfdi:Traslado[@Impuesto='003']", "Importe"); } }
+            public double IvaRet { get { return Suma("cfdi:Impuestos/cfdi:Retenciones/cfdi:Retencion[@Impuesto='002']", "Importe"); } }
+            public double IsrRet { get { return Suma("cfdi:Impuestos/cfdi:Retenciones/cfdi:Retencion[@Impuesto='001']", "Importe"); } }
+            public double Exento { get { return Suma(Traslado("@TipoFactor='Exento'"), "Base"); } }
+            public double Base0 { get { return Suma(Traslado("@TasaOCuota='0.000000'"), "Base"); } }
+            public double Base8 { get { return Suma(Traslado("@TasaOCuota='0.080000'"), "Base"); } }
+            public double Base16 { get { return Suma(Traslado("@TasaOCuota='0.160000'"), "Base"); } }
         }
     }
 }

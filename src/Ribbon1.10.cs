@@ -61,17 +61,6 @@ namespace GALLALIX
             Excel.Worksheet WSINICIOPRO = Globals.ThisWorkbook.Application.Sheets["INICIO"];
             string where = dropDown8.SelectedItem.Label;
 
-            void Carga(string hoja, Action carga)
-            {
-                Excel.Worksheet wsaf = Globals.ThisWorkbook.Application.Sheets[hoja];
-                wsaf.Unprotect(4954);
-                wsaf.Visible = Excel.XlSheetVisibility.xlSheetVisible;
-                wsaf.Activate();
-                carga();
-                wsaf.Range["A1"].Activate();
-                wsaf.Protect(4954);
-            }
-
             if (where == "SELECT")
             {
                 ws.Unprotect(4954);
@@ -85,9 +74,39 @@ namespace GALLALIX
             }
             else
             {
-                if (where == "HOJA DE CALCULO") Carga("DEPAF", () => new Aux14().CargaDEPAF());
-                if (where == "TIPOS") Carga("TIPOAF", () => new Aux15().CargaTIPOAF());
-                if (where == "TOPES") Carga("TOPEAF", () => new Aux16().CargaTOPEAF());
+                if (where == "HOJA DE CALCULO")
+                {
+                    Excel.Worksheet WSDEPAF = Globals.ThisWorkbook.Application.Sheets["DEPAF"];
+                    WSDEPAF.Unprotect(4954);
+                    WSDEPAF.Visible = Excel.XlSheetVisibility.xlSheetVisible;
+                    WSDEPAF.Activate();
+                    Aux14 aux = new Aux14();
+                    aux.CargaDEPAF();
+                    WSDEPAF.Range["A1"].Activate();
+                    WSDEPAF.Protect(4954);
+                }
+                if (where == "TIPOS")
+                {
+                    Excel.Worksheet WSTIPOAF = Globals.ThisWorkbook.Application.Sheets["TIPOAF"];
+                    WSTIPOAF.Unprotect(4954);
+                    WSTIPOAF.Visible = Excel.XlSheetVisibility.xlSheetVisible;
+                    WSTIPOAF.Activate();
+                    Aux15 aux = new Aux15();
+                    aux.CargaTIPOAF();
+                    WSTIPOAF.Range["A1"].Activate();
+                    WSTIPOAF.Protect(4954);
+                }
+                if (where == "TOPES")
+                {
+                    Excel.Worksheet WSTOPEAF = Globals.ThisWorkbook.Application.Sheets["TOPEAF"];
+                    WSTOPEAF.Unprotect(4954);
+                    WSTOPEAF.Visible = Excel.XlSheetVisibility.xlSheetVisible;
+                    WSTOPEAF.Activate();
+                    Aux16 aux = new Aux16();
+                    aux.CargaTOPEAF();
+                    WSTOPEAF.Range["A1"].Activate();
+                    WSTOPEAF.Protect(4954);
+                }
             }
         }
 

@@ -212,7 +212,7 @@ namespace GALLALIX
                 }
 
                 // A separate if rather than an else: CFDIN has already been handled above, so only
-                // the three shared-layout sheets reach this block.
+                // CFDIE, CFDIC and CFDIR, which keep the date in B and the folio in D, reach this block.
                 if (activeSheet.Name == "CFDIE" | activeSheet.Name == "CFDIC" | activeSheet.Name == "CFDIR")
                 {
                     if (seleccion == "FOLIO")

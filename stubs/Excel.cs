@@ -38,7 +38,6 @@ namespace Microsoft.Office.Interop.Excel
         internal Worksheet active;
         public Application() { Sheets = new Sheets(); }
         public Sheets Sheets { get; }
-        public Sheets Worksheets => Sheets;
         public Worksheet ActiveSheet => active;
         public RangeIndexer Range => active.Range;
         public Range ActiveCell => active.activeCell;

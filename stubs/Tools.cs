@@ -33,11 +33,7 @@ namespace Microsoft.Office.Tools.Excel
     /// <summary>Base of the worksheet host items; each stands for the sheet with its code name.</summary>
     public class WorksheetBase
     {
-        public WorksheetBase(Factory factory, Interop.Excel.Application application, string codeName)
-        {
-            InnerObject = application.Sheets.Cast<Interop.Excel.Worksheet>().First(s => s.CodeName == codeName);
-        }
-        public Interop.Excel.Worksheet InnerObject { get; }
+        public WorksheetBase(Factory factory, Interop.Excel.Application application, string codeName) { }
     }
 }
 
@@ -116,7 +112,6 @@ namespace Microsoft.Office.Tools.Ribbon
 
     public class RibbonDropDown : RibbonControl
     {
-        public string SuperTip { get; set; }
         public IList<RibbonDropDownItem> Items { get; } = new List<RibbonDropDownItem>();
         public IList<RibbonControl> Buttons { get; } = new List<RibbonControl>();
         public RibbonDropDownItem SelectedItem { get; set; }

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace GALLALIX.Tests
 {
-    /// <summary>FILTRAR, DEPRECIACIONES (+ CALCULAR), ELIMINAR and DECLARACIONES → DEL EJERCICIO.</summary>
+    /// <summary>FILTRAR, DEPRECIACIONES (+ CALCULAR), ELIMINAR, OCULTAR CARPETA and ACERCA DE.</summary>
     public class HerramientasTests
     {
         [Fact]
@@ -71,16 +71,6 @@ namespace GALLALIX.Tests
             w.Pick("ELIMINAR", "CELDA", "OK");
             Assert.EndsWith("OPCION NO DISPONIBLE EN LA HOJA DE INICIO", w.Dialogs[w.Dialogs.Count - 1]);
             Assert.Equal("2023", w.Cell("INICIO", "C3"));
-        }
-
-        [Fact]
-        public void DelEjercicioLaysOutDejer()
-        {
-            var w = new Workbook();
-            w.Pick("DECLARACIONES", "DEL EJERCICIO");
-            Assert.Equal("DEJER", w.Active.Name);
-            Assert.Equal("INFORMACION PARA DECLARACION DEL EJERCICIO", w.Cell("DEJER", "B1"));
-            Assert.True(w.Sheet("DEJER").ProtectContents);
         }
 
         [Fact]

@@ -57,10 +57,13 @@ namespace GALLALIX.Tests
         }
 
         [Fact]
-        public void EjercicioMonthsAreListedOnce()
+        public void DelEjercicioLaysOutDejerWithEachMonthOnce()
         {
             var w = new Workbook();
             w.Pick("DECLARACIONES", "DEL EJERCICIO");
+            Assert.Equal("DEJER", w.Active.Name);
+            Assert.Equal("INFORMACION PARA DECLARACION DEL EJERCICIO", w.Cell("DEJER", "B1"));
+            Assert.True(w.Sheet("DEJER").ProtectContents);
             Assert.Equal("SEP", w.Cell("DEJER", "B64"));
             Assert.Null(w.Cell("DEJER", "B65"));
             Assert.Equal("OCT", w.Cell("DEJER", "B66"));
