@@ -170,13 +170,13 @@ namespace GALLALIX
             // counts as a zero month.
             h12.Range["C40"].FormulaLocal = "=TRUNCAR(SUMA($C20:$N20)/12,0)";
             // Index for the fiscal year: the value in column 13 (M) of the INPC row whose column A
-            // equals A3. BUSCARV with no fourth argument uses approximate match, which expects
-            // column A of INPC sorted ascending. If the year is not found, SI.ERROR gives 0.
-            h12.Range["F40"].FormulaLocal = "=SI.ERROR(BUSCARV($A$3,INPC!$A$2:$M$60,13),0)";
+            // equals A3. BUSCARV with FALSO as its fourth argument uses exact match. If the year is
+            // not found, SI.ERROR gives 0.
+            h12.Range["F40"].FormulaLocal = "=SI.ERROR(BUSCARV($A$3,INPC!$A$2:$M$60,13,FALSO),0)";
             // Index for the year before A3, found the same way. A 0 here, from a missing year,
             // makes the division in C43 fail, and SI.ERROR then turns C43 into 0 instead of
             // showing an error.
-            h12.Range["F41"].FormulaLocal = "=SI.ERROR(BUSCARV($A$3-1,INPC!$A$2:$M$60,13),0)";
+            h12.Range["F41"].FormulaLocal = "=SI.ERROR(BUSCARV($A$3-1,INPC!$A$2:$M$60,13,FALSO),0)";
             // Yearly average of debts, built like C40: the sum of row 37 divided by 12 and
             // truncated to a whole number.
             h12.Range["C41"].FormulaLocal = "=TRUNCAR(SUMA($C37:$N37)/12,0)";

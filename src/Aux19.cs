@@ -157,7 +157,7 @@ namespace GALLALIX
             // generated formulas out of the formula bar for the calculation rows and the filing
             // rows.
             h19.Range["A2:M24,B26:M28"].FormulaHidden = true;
-            h19.Range["B7:M9,B17:M14"].FormulaHidden = false;
+            h19.Range["B7:M9,B14:M14"].FormulaHidden = false;
         }
 
         //CARGAR FORMULAS 

@@ -56,7 +56,7 @@ namespace GALLALIX
             h22.Range["A13"].Value = "Demas Percepciones";
             h22.Range["B13"].FormulaLocal = "-";
             h22.Range["A14"].Value = "Total Percepciones";
-            h22.Range["B14"].FormulaLocal = "=";
+            h22.Range["B14"].FormulaLocal = "'=";
             h22.Range["A15"].Value = "Subsidio Aplicado";
             h22.Range["B15"].Value = "-";
             h22.Range["A16"].Value = "DEDUCCIONES:";

@@ -25,7 +25,7 @@ namespace GALLALIX {
             // Only in this month are OSCP rows tagged "E" added to issued income. CC7ISR adds OSCP
             // rows tagged "R" to C5 instead.
             this.h23.Range["C9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + rowsE + ",CFDIE!S2:S" + rowsE + ",\">0\",CFDIE!$L$2:$L" + rowsE + ",6)+SUMAR.SI.CONJUNTO(OSCP!D5:D44,OSCP!A5:A44,\"E\",OSCP!B5:B44,6)";
-            this.h23.Range["D9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + rowsE + ",CFDIE!S2:S" + rowsE + ",\">0\",CFDIE!$L$2:$L" + rowsE + ",\">0\",CFDIE!$L$2:$L" + rowsE + ",\"<7\")";
+            this.h23.Range["D9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + rowsE + ",CFDIE!S2:S" + rowsE + ",\">0\",CFDIE!$L$2:$L" + rowsE + ",\">0\",CFDIE!$L$2:$L" + rowsE + ",\"<7\")+SUMAR.SI.CONJUNTO(OSCP!D5:D44,OSCP!A5:A44,\"E\",OSCP!B5:B44,\">0\",OSCP!B5:B44,\"<7\")";
             this.h23.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!S2:S" + rowsE + ",CFDIE!$L$2:$L" + rowsE + ",6)";
             this.h23.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!S2:S" + rowsE + ",CFDIE!$L$2:$L" + rowsE + ",\">0\",CFDIE!$L$2:$L" + rowsE + ",\"<7\")";
             // C11 is never written here, so C12 uses whatever that cell already holds.
@@ -39,7 +39,7 @@ namespace GALLALIX {
 
             // OSCP data rows are fixed at 5 through 44, independent of AB1.
             this.h23.Range["C5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + rowsR + ",CFDIR!S2:S" + rowsR + ",\">0\",CFDIR!$L$2:$L" + rowsR + ",7)+SUMAR.SI.CONJUNTO(OSCP!D5:D44,OSCP!A5:A44,\"R\",OSCP!B5:B44,7)";
-            this.h23.Range["D5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + rowsR + ",CFDIR!S2:S" + rowsR + ",\">0\",CFDIR!$L$2:$L" + rowsR + ",\">0\",CFDIR!$L$2:$L" + rowsR + ",\"<8\")";
+            this.h23.Range["D5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + rowsR + ",CFDIR!S2:S" + rowsR + ",\">0\",CFDIR!$L$2:$L" + rowsR + ",\">0\",CFDIR!$L$2:$L" + rowsR + ",\"<8\")+SUMAR.SI.CONJUNTO(OSCP!D5:D44,OSCP!A5:A44,\"R\",OSCP!B5:B44,\">0\",OSCP!B5:B44,\"<8\")";
             this.h23.Range["C6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!S2:S" + rowsR + ",CFDIR!$L$2:$L" + rowsR + ",7)";
             this.h23.Range["D6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!S2:S" + rowsR + ",CFDIR!$L$2:$L" + rowsR + ",\">0\",CFDIR!$L$2:$L" + rowsR + ",\"<8\")";
             this.h23.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,7)+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,7)+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,7)";

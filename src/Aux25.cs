@@ -78,9 +78,9 @@ namespace GALLALIX
             h253.Range["C45"].Value = "IMPORTE";
             h253.Range["D45"].Value = "NUM TRABAJADORES";
             h253.Range["B46"].Value = "TOTAL DE NOMINA";
-            // FormulaLocal "=" puts a bare formula prefix into C46. Anything placed in this cell
-            // later replaces it.
-            h253.Range["C46"].FormulaLocal = "=";
+            // C46 is left empty, as the other amount cells of this layout are. Anything placed in
+            // this cell later replaces it.
+            h253.Range["C46"].FormulaLocal = "";
             // D46 takes the head count typed by the user, so it is coloured as an input cell.
             h253.Range["D46"].Interior.Color = XlRgbColor.rgbLightGreen;
             h253.Range["C47"].Value = "IMPORTE";
@@ -112,9 +112,9 @@ namespace GALLALIX
             h253.Range["B62"].Value = "JUL";
             h253.Range["B63"].Value = "AGO";
             h253.Range["B64"].Value = "SEP";
-            h253.Range["B66"].Value = "OCT";
-            h253.Range["B67"].Value = "NOV";
-            h253.Range["B68"].Value = "DIC";
+            h253.Range["B65"].Value = "OCT";
+            h253.Range["B66"].Value = "NOV";
+            h253.Range["B67"].Value = "DIC";
             h253.Range["B69"].Value = "TOTAL";
             h253.Range["B71"].Value = "SUELDOS Y SALARIOS ND EXENTOS";
             h253.Range["B72"].Value = "SUELDOS Y SALARIOS ND GRAVADOS";
@@ -298,14 +298,14 @@ namespace GALLALIX
             h253.Range["C182"].Value = "MONTO";
             h253.Range["B188"].Value = "GASTOS";
             h253.Range["B189"].Value = "CONCEPTO";
-            h253.Range["C182"].Value = "NOMINA";
-            h253.Range["D182"].Value = "IMPORTE";
+            h253.Range["C189"].Value = "NOMINA";
+            h253.Range["D189"].Value = "IMPORTE";
             h253.Range["B190"].Value = "ANTICIPOS SC O COPERATIVAS";
             h253.Range["C190"].Value = "";
             h253.Range["D190"].Value = "";
-            h253.Range["B190"].Value = "VIATICOS , GASTOS DE VIAJE";
-            h253.Range["C190"].Value = "";
-            h253.Range["D190"].Value = "";
+            h253.Range["B191"].Value = "VIATICOS , GASTOS DE VIAJE";
+            h253.Range["C191"].Value = "";
+            h253.Range["D191"].Value = "";
             h253.Range["B192"].Value = "HONORARIOS PAGADOS A PERSONAS FISICAS / RESICO";
             h253.Range["C192"].Value = "";
             h253.Range["B194"].Value = "HONORARIOS PAGADOS A PERSONAS FISICAS / RESICO";
@@ -340,7 +340,7 @@ namespace GALLALIX
             h253.Range["C208"].Value = "";
             h253.Range["B209"].Value = "TOTAL HONORARIOS";
             h253.Range["C209"].Value = "";
-            h253.Range["C210"].Value = "TOTAL RETENCIONES";
+            h253.Range["B210"].Value = "TOTAL RETENCIONES";
             h253.Range["C210"].Value = "";
             h253.Range["B212"].Value = "USO O GOCE TEMPORAL DE BIENES PF";
             h253.Range["C212"].Value = "";
@@ -378,9 +378,9 @@ namespace GALLALIX
             h253.Range["C228"].Value = "";
             h253.Range["B229"].Value = "TOTAL HONORARIOS";
             h253.Range["C229"].Value = "";
-            h253.Range["C230"].Value = "TOTAL RETENCIONES";
+            h253.Range["B230"].Value = "TOTAL RETENCIONES";
             h253.Range["C230"].Value = "";
-            h253.Range["C232"].Value = "INTERESES NETOS";
+            h253.Range["B232"].Value = "INTERESES NETOS";
             h253.Range["C232"].Value = "";
             h253.Range["B234"].Value = "CONCEPTO";
             // Creditable foreign tax: a single entry row, 360, sits under these headers.

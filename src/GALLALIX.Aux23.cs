@@ -46,7 +46,7 @@ namespace GALLALIX
 				worksheet2.Application.Range["H" + num3.ToString(), Type.Missing].Offset[1, 2].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$Q$2:$Q" + row + ",CFDIR!$L$2:$L" + row + ",RET!$H" + i + ",CFDIR!$E$2:$E" + row + ",\"I\",CFDIR!$I$2:$I" + row + ",\">0\")";
 				worksheet2.Application.Range["H" + num3.ToString(), Type.Missing].Offset[1, 3].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$N$2:$N" + row + ",CFDIR!$L$2:$L" + row + ",RET!$H" + i + ",CFDIR!$E$2:$E" + row + ",\"I\",CFDIR!$I$2:$I" + row + ",\">0\",CFDIR!P2:P" + row + ",\">0\")";
 				worksheet2.Application.Range["H" + num3.ToString(), Type.Missing].Offset[1, 4].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$P$2:$P" + row + ",CFDIR!$L$2:$L" + row + ",RET!$H" + i + ",CFDIR!$E$2:$E" + row + ",\"I\",CFDIR!$I$2:$I" + row + ",\">0\")";
-				worksheet2.Application.Range["H" + num3.ToString(), Type.Missing].Offset[1, 5].FormulaLocal = "=SI(I" + i + "K" + i + "=0,\"N\",\"S\")";
+				worksheet2.Application.Range["H" + num3.ToString(), Type.Missing].Offset[1, 5].FormulaLocal = "=SI(I" + i + "+K" + i + "=0,\"N\",\"S\")";
 			}
 			int num4 = 600;
 			// Totals and the ID count cover RET rows 4 to 600 whatever the number of CFDIR rows.
@@ -67,7 +67,8 @@ namespace GALLALIX
 				_ = MessageBox.Show("LA CARPETA CFDIR NO TIENE REGISTROS PARA PROCESAR", "AVISO DEL PROGRAMA");
 				return;
 			}
-			if (worksheet2.Range["M2", Type.Missing].Value == null)
+			// "ACUM", the marker of the cumulative mode, is not a month.
+			if (worksheet2.Range["M2", Type.Missing].Value == null || worksheet2.Range["M2", Type.Missing].Value.ToString() == "ACUM")
 			{
 				_ = MessageBox.Show("NO SE HA SELECCIONADO EL MES DE CALCULO", "AVISO DEL PROGRAMA");
 				return;
@@ -90,7 +91,7 @@ namespace GALLALIX
 				worksheet2.Application.Range["H" + num3.ToString(), Type.Missing].Offset[1, 2].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$Q$2:$Q" + row + ",CFDIR!$L$2:$L" + row + ",RET!$H" + i + ",CFDIR!$E$2:$E" + row + ",\"I\",CFDIR!$I$2:$I" + row + ",\">0\",CFDIR!I2:I" + row + "," + text + ")";
 				worksheet2.Application.Range["H" + num3.ToString(), Type.Missing].Offset[1, 3].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$N$2:$N" + row + ",CFDIR!$L$2:$L" + row + ",RET!$H" + i + ",CFDIR!$E$2:$E" + row + ",\"I\",CFDIR!$I$2:$I" + row + ",\">0\",CFDIR!P2:P" + row + ",\">0\",CFDIR!I2:I" + row + "," + text + ")";
 				worksheet2.Application.Range["H" + num3.ToString(), Type.Missing].Offset[1, 4].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$P$2:$P" + row + ",CFDIR!$L$2:$L" + row + ",RET!$H" + i + ",CFDIR!$E$2:$E" + row + ",\"I\",CFDIR!$I$2:$I" + row + ",\">0\",CFDIR!I2:I" + row + "," + text + ")";
-				worksheet2.Application.Range["H" + num3.ToString(), Type.Missing].Offset[1, 5].FormulaLocal = "=SI(I" + i + "K" + i + "=0,\"N\",\"S\")";
+				worksheet2.Application.Range["H" + num3.ToString(), Type.Missing].Offset[1, 5].FormulaLocal = "=SI(I" + i + "+K" + i + "=0,\"N\",\"S\")";
 			}
 			int num4 = 600;
 			worksheet2.Range["H2", Type.Missing].FormulaLocal = "=\"NUM DE RFC- \" & CONTAR.SI(M4:M" + num4 + ",\"S\")";

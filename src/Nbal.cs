@@ -93,8 +93,11 @@ namespace GALLALIX
 
             // Selects only the Ctas elements that are direct children of a Balanza element. The
             // spaces around the slash do not change the XPath. If the file has no accounts, the
-            // loop does nothing and the sheet is left untouched.
+            // loop does nothing and the block stays empty.
             XmlNodeList nodel = doc.SelectNodes("//BCE:Balanza / BCE:Ctas", nm);
+            // An earlier import of the month is cleared first, as ELIMINAR MES clears it, so a file
+            // with fewer accounts leaves none of the old rows behind.
+            h8.Range["A4:E5000"].ClearContents();
 
             // Every write below is an offset from ActiveCell, so this activation fixes both the
             // anchor column and the anchor row. The activation must come before the loop, and
@@ -145,6 +148,7 @@ namespace GALLALIX
             nm.AddNamespace("BCE", "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/BalanzaComprobacion");
 
             XmlNodeList nodel = doc.SelectNodes("//BCE:Balanza / BCE:Ctas", nm);
+            h8.Range["F4:J5000"].ClearContents();
 
             // The anchor is F1, so month 2 fills columns F to J from row 4 down.
             h8.Range["F1"].Activate();
@@ -180,6 +184,7 @@ namespace GALLALIX
             nm.AddNamespace("BCE", "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/BalanzaComprobacion");
 
             XmlNodeList nodel = doc.SelectNodes("//BCE:Balanza / BCE:Ctas", nm);
+            h8.Range["K4:O5000"].ClearContents();
 
             // The anchor is K1, so month 3 fills columns K to O.
             h8.Range["K1"].Activate();
@@ -216,6 +221,7 @@ namespace GALLALIX
             nm.AddNamespace("BCE", "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/BalanzaComprobacion");
 
             XmlNodeList nodel = doc.SelectNodes("//BCE:Balanza / BCE:Ctas", nm);
+            h8.Range["P4:T5000"].ClearContents();
 
             // The anchor is P1, so month 4 fills columns P to T.
             h8.Range["P1"].Activate();
@@ -251,6 +257,7 @@ namespace GALLALIX
             nm.AddNamespace("BCE", "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/BalanzaComprobacion");
 
             XmlNodeList nodel = doc.SelectNodes("//BCE:Balanza / BCE:Ctas", nm);
+            h8.Range["U4:Y5000"].ClearContents();
 
             // The anchor is U1, so month 5 fills columns U to Y.
             h8.Range["U1"].Activate();
@@ -287,6 +294,7 @@ namespace GALLALIX
             nm.AddNamespace("BCE", "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/BalanzaComprobacion");
 
             XmlNodeList nodel = doc.SelectNodes("//BCE:Balanza / BCE:Ctas", nm);
+            h8.Range["Z4:AD5000"].ClearContents();
 
             // The anchor is Z1, so month 6 fills columns Z to AD. This is the first block that
             // crosses into two-letter column names.
@@ -323,6 +331,7 @@ namespace GALLALIX
             nm.AddNamespace("BCE", "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/BalanzaComprobacion");
 
             XmlNodeList nodel = doc.SelectNodes("//BCE:Balanza / BCE:Ctas", nm);
+            h8.Range["AE4:AI5000"].ClearContents();
 
             // The anchor is AE1, so month 7 fills columns AE to AI.
             h8.Range["AE1"].Activate();
@@ -358,6 +367,7 @@ namespace GALLALIX
             nm.AddNamespace("BCE", "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/BalanzaComprobacion");
 
             XmlNodeList nodel = doc.SelectNodes("//BCE:Balanza / BCE:Ctas", nm);
+            h8.Range["AJ4:AN5000"].ClearContents();
 
             // The anchor is AJ1, so month 8 fills columns AJ to AN.
             h8.Range["AJ1"].Activate();
@@ -393,6 +403,7 @@ namespace GALLALIX
             nm.AddNamespace("BCE", "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/BalanzaComprobacion");
 
             XmlNodeList nodel = doc.SelectNodes("//BCE:Balanza / BCE:Ctas", nm);
+            h8.Range["AO4:AS5000"].ClearContents();
 
             // The anchor is AO1, so month 9 fills columns AO to AS.
             h8.Range["AO1"].Activate();
@@ -428,6 +439,7 @@ namespace GALLALIX
             nm.AddNamespace("BCE", "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/BalanzaComprobacion");
 
             XmlNodeList nodel = doc.SelectNodes("//BCE:Balanza / BCE:Ctas", nm);
+            h8.Range["AT4:AX5000"].ClearContents();
 
             // The anchor is AT1, so month 10 fills columns AT to AX.
             h8.Range["AT1"].Activate();
@@ -463,6 +475,7 @@ namespace GALLALIX
             nm.AddNamespace("BCE", "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/BalanzaComprobacion");
 
             XmlNodeList nodel = doc.SelectNodes("//BCE:Balanza / BCE:Ctas", nm);
+            h8.Range["AY4:BC5000"].ClearContents();
 
             // The anchor is AY1, so month 11 fills columns AY to BC.
             h8.Range["AY1"].Activate();
@@ -499,6 +512,7 @@ namespace GALLALIX
             nm.AddNamespace("BCE", "http://www.sat.gob.mx/esquemas/ContabilidadE/1_3/BalanzaComprobacion");
 
             XmlNodeList nodel = doc.SelectNodes("//BCE:Balanza / BCE:Ctas", nm);
+            h8.Range["BD4:BH5000"].ClearContents();
 
             // The anchor is BD1, so month 12 fills columns BD to BH, the last block.
             h8.Range["BD1"].Activate();

@@ -58,14 +58,14 @@ namespace GALLALIX
                         // Months elapsed from D5 to Z3, plus one, capped at the useful life M5.
                         // Example: J5 = 0.1 gives M5 = 120 months.
                         WSTOPEAF.get_Range("N5:N" + ultimo.ToString()).FormulaLocal = "=SI(SI.ERROR(SIFECHA(D5,$Z$3,\"M\"),0)>M5,M5,SI.ERROR(SIFECHA(D5,$Z$3,\"M\")+1,0))";
-                        WSTOPEAF.get_Range("O5:O" + ultimo.ToString()).FormulaLocal = "=SI(E5=0,SI((M5-N5)>12,SI(AÑO(D5)<AÑO($AA$3),12,ENTERO(($AA$3-D5)/30)),M5-N5),SI(AÑO(E5)=AÑO(AA3),MES(E5)-1,0))";
+                        WSTOPEAF.get_Range("O5:O" + ultimo.ToString()).FormulaLocal = "=SI(E5=0,SI((M5-N5)>12,SI(AÑO(D5)<AÑO($AA$3),12,ENTERO(($AA$3-D5)/30)),M5-N5),SI(AÑO(E5)=AÑO($AA$3),MES(E5)-1,0))";
                         WSTOPEAF.get_Range("P5:P" + ultimo.ToString()).FormulaLocal = "=L5*N5";
                         WSTOPEAF.get_Range("Q5:Q" + ultimo.ToString()).FormulaLocal = "=L5*O5";
                         WSTOPEAF.get_Range("R5:R" + ultimo.ToString()).FormulaLocal = "=P5+Q5";
                         WSTOPEAF.get_Range("S5:S" + ultimo.ToString()).FormulaLocal = "=F5*(K5/12)";
                         WSTOPEAF.get_Range("T5:T" + ultimo.ToString()).FormulaLocal = "=SI.ERROR((1/K5) * 12,0)";
                         WSTOPEAF.get_Range("U5:U" + ultimo.ToString()).FormulaLocal = "=SI.ERROR(SI(SIFECHA(D5,$Z$3,\"M\")>T5,T5,SIFECHA(D5,$Z$3,\"M\")+1),0)";
-                        WSTOPEAF.get_Range("V5:V" + ultimo.ToString()).FormulaLocal = "=SI(E5=0,SI((T5-U5)>12,SI(AÑO(D5)<AÑO($AA$3),12,ENTERO(($AA$3-D5)/30)),T5-U5),SI(AÑO(E5)=AÑO(AA3),MES(E5)-1,0))";
+                        WSTOPEAF.get_Range("V5:V" + ultimo.ToString()).FormulaLocal = "=SI(E5=0,SI((T5-U5)>12,SI(AÑO(D5)<AÑO($AA$3),12,ENTERO(($AA$3-D5)/30)),T5-U5),SI(AÑO(E5)=AÑO($AA$3),MES(E5)-1,0))";
                         WSTOPEAF.get_Range("W5:W" + ultimo.ToString()).FormulaLocal = "=SI(O(G5=\"N\",G5=\"H\"),SI((S5*U5)-H5<0,S5*U5,H5),S5*U5)";
                         WSTOPEAF.get_Range("X5:X" + ultimo.ToString()).FormulaLocal = "=SI(O(G5=\"N\",G5=\"H\"),SI(W5+(S5*V5)>H5,SI(W5+(S5*V5)>H5,H5-W5,H5),S5*V5),S5*V5)";
                         WSTOPEAF.get_Range("Y5:Y" + ultimo.ToString()).FormulaLocal = "=W5+X5";
@@ -236,8 +236,8 @@ namespace GALLALIX
                     {
                         string ruta;
                         // The active cell is expected to hold a file path. A number or date in it
-                        // is not a string, so the assignment fails outside the try block.
-                        ruta = ws.Application.ActiveCell.Value;
+                        // is read as its text, which is then reported as not found.
+                        ruta = System.Convert.ToString(ws.Application.ActiveCell.Value);
                         try
                         {
                             string archivo = System.IO.Path.GetFullPath(ruta);

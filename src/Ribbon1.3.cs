@@ -61,8 +61,7 @@ namespace GALLALIX
                     System.Windows.Forms.DialogResult Resultado = LeeCNBV.ShowDialog();
                     if (Resultado != System.Windows.Forms.DialogResult.OK) { return; }
 
-                    // The sheet stays unprotected after loading, because this case never calls
-                    // Protect.
+                    // The sheet is unprotected for loading and protected again once it is loaded.
                     wscatalogo.Unprotect(Password: 4954);
                     string FilePath2 = LeeCNBV.FileName;
                     wscatalogo.Range["A2"].Value = FilePath2;
@@ -81,6 +80,7 @@ namespace GALLALIX
                     // the path and its fields, which stay above the frozen split.
                     claseXML.NCdatos(RutaXML);
                     wscatalogo.Application.ScreenUpdating = true;
+                    wscatalogo.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("EL CATALOGO XML SE CARGO CORRECTAMENTE", "AVISO DE LA APLICACION", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     break;
 
@@ -99,9 +99,8 @@ namespace GALLALIX
                     break;
 
                 case "FILTRAR NIVEL":
-                    // The active cell's value is read as a string. A numeric cell would fail this
-                    // conversion at runtime.
-                    string Nivel = Globals.ThisWorkbook.Application.ActiveCell.Value;
+                    // The active cell's value is read as a string; a numeric cell gives its text.
+                    string Nivel = Convert.ToString(Globals.ThisWorkbook.Application.ActiveCell.Value);
                     //xlAnd permite hacer pruebas de capas con uno o varios niveles -->  =B,E
                     wscatalogo.Unprotect(Password: 4954);
                     // Matches column F exactly against the value of the active cell, prefixed with

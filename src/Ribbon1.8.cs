@@ -24,7 +24,7 @@ namespace GALLALIX
             Worksheet Hoja = Globals.ThisWorkbook.Application.ActiveSheet;
             Worksheet Hoja2 = Globals.ThisWorkbook.Application.Sheets["INICIO"];
             Worksheet Hoja3 = Globals.ThisWorkbook.Application.Sheets["XMLB"];
-            string ej = Hoja2.Range["C3"].Value;
+            string ej = Convert.ToString(Hoja2.Range["C3"].Value);
             string Obracion;
             // The branches below compare the label text exactly. A ribbon item renamed to anything
             // other than these strings falls through and does nothing.

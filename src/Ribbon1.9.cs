@@ -69,8 +69,9 @@ namespace GALLALIX
                 if (dialogResult == DialogResult.No)
                 {
                     MessageBox.Show("OPCION CANCELADA", "AVISO DE LA APLICACION");
-                    // On cancel the sheet is only hidden again. Nothing is printed.
+                    // On cancel the sheet is hidden and protected again. Nothing is printed.
                     RCONTA.Visible = Excel.XlSheetVisibility.xlSheetHidden;
+                    RCONTA.Protect(4954);
                 }
                 else
                 {
@@ -103,6 +104,7 @@ namespace GALLALIX
                 {
                     MessageBox.Show("OPCION CANCELADA", "AVISO DE LA APLICACION");
                     ISRA.Visible = Excel.XlSheetVisibility.xlSheetHidden;
+                    ISRA.Protect(4954);
                 }
                 else
                 {
@@ -129,6 +131,7 @@ namespace GALLALIX
                 {
                     MessageBox.Show("OPCION CANCELADA", "AVISO DE LA APLICACION");
                     PAG14.Visible = Excel.XlSheetVisibility.xlSheetHidden;
+                    PAG14.Protect(4954);
                 }
                 else
                 {
@@ -140,7 +143,7 @@ namespace GALLALIX
                     PAG14.PageSetup.Orientation = Excel.XlPageOrientation.xlLandscape;
                     PAG14.PrintOutEx();
                     PAG14.Visible = Excel.XlSheetVisibility.xlSheetHidden;
-                    PAG14.Protect();
+                    PAG14.Protect(4954);
                 }
             }
             if (SELECCION == "ACTIVOS FIJOS")
@@ -158,6 +161,7 @@ namespace GALLALIX
                 {
                     MessageBox.Show("OPCION CANCELADA", "AVISO DE LA APLICACION");
                     DEPAF.Visible = Excel.XlSheetVisibility.xlSheetHidden;
+                    DEPAF.Protect(4954);
                 }
                 else
                 {
@@ -173,7 +177,7 @@ namespace GALLALIX
                     DEPAF.PageSetup.CenterHorizontally = true;
                     DEPAF.PrintOutEx();
                     DEPAF.Visible = Excel.XlSheetVisibility.xlSheetHidden;
-                    DEPAF.Protect();
+                    DEPAF.Protect(4954);
                 }
             }
             if (SELECCION == "COMP INFLACIONARIO")
@@ -190,6 +194,7 @@ namespace GALLALIX
                 {
                     MessageBox.Show("OPCION CANCELADA", "AVISO DE LA APLICACION");
                     FINF.Visible = Excel.XlSheetVisibility.xlSheetHidden;
+                    FINF.Protect(4954);
                 }
                 else
                 {
@@ -204,7 +209,7 @@ namespace GALLALIX
                     FINF.PageSetup.CenterHorizontally = true;
                     FINF.PrintOutEx();
                     FINF.Visible = Excel.XlSheetVisibility.xlSheetHidden;
-                    FINF.Protect();
+                    FINF.Protect(4954);
                 }
             }
 

@@ -1,6 +1,7 @@
 // Stand-in for Microsoft.Office.Interop.Excel: Excel is not on these machines. A plain in-memory
 // workbook with the members the customization calls: cells keep what is written (numeric text
-// becomes a number unless the cell is formatted "@"), formulas are stored and never computed,
+// becomes a number unless the cell is formatted "@"; a leading apostrophe marks text and is not
+// kept), formulas are stored and never computed (a bare "=" is refused, as Excel refuses it),
 // protection, End, ClearContents, Sort and AutoFilter act on the stored cells, and PrintOutEx
 // prints the print area as text.
 using System;
@@ -234,6 +235,7 @@ namespace Microsoft.Office.Interop.Excel
             if (value is string s)
             {
                 if (s == "") value = null;
+                else if (s.StartsWith("'")) value = s.Substring(1);
                 else if (s.StartsWith("=") && s.Length > 1) { SetFormula(r, c, s); return; }
                 else if (!"@".Equals(FormatAt(r, c)) &&
                          double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out var d)) value = d;
@@ -285,11 +287,9 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    /// <summary>The worksheet; its default indexer (same as Range[...]) is used by Aux15 and Aux16.</summary>
     public class Worksheet : _Worksheet
     {
         internal Worksheet(Application app, string codeName, string name) : base(app, codeName, name) { }
-        public Range this[object Cell1, object Cell2 = null] => get_Range(Cell1, Cell2);
     }
 
     public class Range : IEnumerable
@@ -359,6 +359,7 @@ namespace Microsoft.Office.Interop.Excel
             set
             {
                 if (!(value is string s) || !s.StartsWith("=")) { Value = value; return; }
+                if (s == "=") throw new COMException("Exception from HRESULT: 0x800A03EC (bad formula '=')");
                 foreach (var a in areas)
                 {
                     ws.CheckWritable(a);

@@ -8,7 +8,9 @@ namespace GALLALIX.Tests
         [Fact]
         public void BalanzaOfTheYearIsImportedIntoItsMonthAndEliminarMesClearsIt()
         {
-            var w = new Workbook();
+            // The year typed as a number, as Excel keeps it in a cell not formatted as text.
+            var w = new Workbook(null);
+            w.Sheet("INICIO").Range["C3"].Value = 2023;
             w.Pick("BALANZAS", "HOJA DE DATOS");
             Assert.Equal("XMLB", w.Active.Name);
             w.Pick("BALANZAS", "M01", "file:" + Workbook.Data("balanza_2023_01.xml"), "OK");
@@ -18,6 +20,12 @@ namespace GALLALIX.Tests
             Assert.Equal(1300.0, w.Cell("XMLB", "E4"));
             Assert.Equal("401.01", w.Cell("XMLB", "A5"));
             Assert.Equal(-850.0, w.Cell("XMLB", "E5"));
+
+            // Imported again, the month keeps none of an earlier import's rows.
+            w.Sheet("XMLB").Range["A6"].Value = "999.99";
+            w.Pick("BALANZAS", "M01", "file:" + Workbook.Data("balanza_2023_01.xml"), "OK");
+            Assert.Null(w.Cell("XMLB", "A6"));
+            Assert.Equal("401.01", w.Cell("XMLB", "A5"));
 
             w.Pick("BALANZAS", "ELIMINAR MES", "text:1");
             Assert.Null(w.Cell("XMLB", "A2"));

@@ -50,6 +50,8 @@ namespace GALLALIX.Tests
             Assert.Equal("=P5+Q5", w.Formula("DEPAF", "R5"));
             Assert.Equal("=P6+Q6", w.Formula("DEPAF", "R6"));
             Assert.StartsWith("=SI(G6=\"N\"", w.Formula("DEPAF", "H6"));
+            Assert.EndsWith("SI(AÑO(E6)=AÑO($AA$3),MES(E6)-1,0))", w.Formula("DEPAF", "O6"));
+            Assert.EndsWith("SI(AÑO(E6)=AÑO($AA$3),MES(E6)-1,0))", w.Formula("DEPAF", "V6"));
             Assert.Null(w.Cell("DEPAF", "R7"));
             Assert.True(depaf.ProtectContents);
         }

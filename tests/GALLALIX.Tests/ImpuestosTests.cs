@@ -65,8 +65,10 @@ namespace GALLALIX.Tests
             Assert.Equal("INFORMACION PARA DECLARACION DEL EJERCICIO", w.Cell("DEJER", "B1"));
             Assert.True(w.Sheet("DEJER").ProtectContents);
             Assert.Equal("SEP", w.Cell("DEJER", "B64"));
-            Assert.Null(w.Cell("DEJER", "B65"));
-            Assert.Equal("OCT", w.Cell("DEJER", "B66"));
+            Assert.Equal("OCT", w.Cell("DEJER", "B65"));
+            Assert.Equal("DIC", w.Cell("DEJER", "B67"));
+            Assert.Null(w.Cell("DEJER", "B68"));
+            Assert.Null(w.Cell("DEJER", "C46"));
         }
 
         [Fact]
@@ -95,6 +97,7 @@ namespace GALLALIX.Tests
             w.Pick("FACTORES", "CALCULAR", "OK");
             Assert.EndsWith("OPCION NO APLICABLE EN ESTA HOJA", w.Dialogs[w.Dialogs.Count - 1]);
             w.Pick("FACTORES", "INFLACION");
+            Assert.Equal("=SI.ERROR(BUSCARV($A$3,INPC!$A$2:$M$60,13,FALSO),0)", w.Formula("FINF", "F40"));
             w.Pick("FACTORES", "CALCULAR", "OK");
             Assert.EndsWith("FACTOR DE UTILIDAD CALCULADO", w.Dialogs[w.Dialogs.Count - 1]);
             Assert.Equal("=BUSCARX($A6,XMLB!$A$4:$A5000,XMLB!$E$4:$E$5000,0,0,1)", w.Formula("FINF", "C6"));

@@ -21,6 +21,7 @@ namespace GALLALIX.Tests
             Assert.Equal("RNOM", w.Active.Name);
             Assert.Equal("RESUMEN DE NOMINAS POR CONCEPTOS", w.Cell("RNOM", "A1"));
             Assert.Equal("001", w.Cell("RNOM", "B5"));
+            Assert.Equal("=", w.Cell("RNOM", "B14"));
             Assert.True(w.Sheet("RNOM").ProtectContents);
         }
 

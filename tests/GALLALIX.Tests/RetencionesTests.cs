@@ -40,6 +40,16 @@ namespace GALLALIX.Tests
         }
 
         [Fact]
+        public void YearToDateAddsTheOscpAmountsThatTheMonthAdds()
+        {
+            var w = Ret();
+            w.Pick("RETENCIONES", "M4");
+            Assert.EndsWith("+SUMAR.SI.CONJUNTO(OSCP!D5:D44,OSCP!A5:A44,\"R\",OSCP!B5:B44,4)", w.Formula("RET", "C5"));
+            Assert.EndsWith("+SUMAR.SI.CONJUNTO(OSCP!D5:D44,OSCP!A5:A44,\"R\",OSCP!B5:B44,\">0\",OSCP!B5:B44,\"<5\")", w.Formula("RET", "D5"));
+            Assert.EndsWith("+SUMAR.SI.CONJUNTO(OSCP!D5:D44,OSCP!A5:A44,\"E\",OSCP!B5:B44,\">0\",OSCP!B5:B44,\"<5\")", w.Formula("RET", "D9"));
+        }
+
+        [Fact]
         public void DecemberPayrollPaymentsAreFilteredByPeriod()
         {
             var w = Ret();
