@@ -2,7 +2,7 @@ using Microsoft.Office.Interop.Excel;
 
 namespace GALLALIX
 {
-    partial class Aux23    // este archivo contiene funciones auxiliares para el archivo B23.cs
+    partial class Aux23    // este archivo contiene funciones auxiliares para el archivo Aux23.cs
     {
         public void CC10IVA()
         {
