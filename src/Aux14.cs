@@ -2,8 +2,6 @@ using System;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools.Excel;
 using Office = Microsoft.Office.Core;
-using System.Xml.Linq;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 namespace GALLALIX
 {

@@ -1,6 +1,5 @@
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Excel;
-using System.Windows;
 using System.Windows.Forms;
 using System;
 

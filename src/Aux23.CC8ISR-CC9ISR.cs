@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Excel = Microsoft.Office.Interop.Excel;
-using GALLALIX;
 
 namespace GALLALIX
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using Excel = Microsoft.Office.Interop.Excel;
 using Office = Microsoft.Office.Core;
 

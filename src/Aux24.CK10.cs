@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;    // Excel.
-using MSExcel = Microsoft.Office.Interop.Excel;    // Excel.
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace GALLALIX

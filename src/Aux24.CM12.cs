@@ -1,5 +1,4 @@
 using System;
-using GALLALIX;
 using Microsoft.Office.Tools.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;

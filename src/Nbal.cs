@@ -17,8 +17,7 @@ namespace GALLALIX
         /// </summary>
         public string Nrutabal()
         {
-            string rutab;
-            return rutab = "0";
+            return "0";
         }
 
         /// <summary>

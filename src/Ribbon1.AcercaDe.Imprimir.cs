@@ -10,10 +10,9 @@ namespace GALLALIX
     {
         private void dropDown15_SelectionChanged(object sender, Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs e)
         {
-            Excel.Worksheet HOJAS = Globals.ThisWorkbook.Application.ActiveSheet;
-            // The label is dynamic, so each == below compares strings at run time. A renamed
+            // Each == below compares the label text exactly. A renamed
             // dropdown item silently matches no branch.
-            dynamic SELECCION = dropDown15.SelectedItem.Label;
+            string SELECCION = dropDown15.SelectedItem.Label;
 
             if (SELECCION == "SELECT")
             {
@@ -46,9 +45,9 @@ namespace GALLALIX
             // This read runs on every selection, including "SELECT", so the workbook must always
             // contain a sheet named INICIO. Its B5 value becomes the right footer of every printed
             // report below.
-            Excel.Worksheet PAG1 = Globals.ThisWorkbook.Application.Sheets["INICIO"];
-            dynamic SELECCION = dropDown14.SelectedItem.Label;
-            string DOM = PAG1.Range["B5"].Value;
+            Excel.Worksheet INICIO = Globals.ThisWorkbook.Application.Sheets["INICIO"];
+            string SELECCION = dropDown14.SelectedItem.Label;
+            string DOM = INICIO.Range["B5"].Value;
 
             if (SELECCION == "SELECT")
             {
@@ -120,30 +119,30 @@ namespace GALLALIX
             }
             if (SELECCION == "CONCILIACION F/C")
             {
-                Excel.Worksheet PAG14 = Globals.ThisWorkbook.Application.Sheets["ISRC"];
-                PAG14.Unprotect(4954);
+                Excel.Worksheet ISRC = Globals.ThisWorkbook.Application.Sheets["ISRC"];
+                ISRC.Unprotect(4954);
                 Aux21 ISR = new Aux21();
                 ISR.CargaISRC();
-                PAG14.Visible = Excel.XlSheetVisibility.xlSheetVisible;
-                PAG14.Activate();
+                ISRC.Visible = Excel.XlSheetVisibility.xlSheetVisible;
+                ISRC.Activate();
                 DialogResult dialogResult = MessageBox.Show("ESTA OPCION IMPRIME LA CONCILIACION F/C", "AVISO DE LA APLICACION", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 if (dialogResult == DialogResult.No)
                 {
                     MessageBox.Show("OPCION CANCELADA", "AVISO DE LA APLICACION");
-                    PAG14.Visible = Excel.XlSheetVisibility.xlSheetHidden;
-                    PAG14.Protect(4954);
+                    ISRC.Visible = Excel.XlSheetVisibility.xlSheetHidden;
+                    ISRC.Protect(4954);
                 }
                 else
                 {
-                    PAG14.PageSetup.CenterHeader = DateTime.Now.ToShortDateString();
-                    PAG14.PageSetup.RightFooter = DOM;
-                    PAG14.PageSetup.TopMargin = 50;
-                    PAG14.PageSetup.PrintArea = "A1:E22";
+                    ISRC.PageSetup.CenterHeader = DateTime.Now.ToShortDateString();
+                    ISRC.PageSetup.RightFooter = DOM;
+                    ISRC.PageSetup.TopMargin = 50;
+                    ISRC.PageSetup.PrintArea = "A1:E22";
                     // This report prints landscape. The others in this menu stay portrait.
-                    PAG14.PageSetup.Orientation = Excel.XlPageOrientation.xlLandscape;
-                    PAG14.PrintOutEx();
-                    PAG14.Visible = Excel.XlSheetVisibility.xlSheetHidden;
-                    PAG14.Protect(4954);
+                    ISRC.PageSetup.Orientation = Excel.XlPageOrientation.xlLandscape;
+                    ISRC.PrintOutEx();
+                    ISRC.Visible = Excel.XlSheetVisibility.xlSheetHidden;
+                    ISRC.Protect(4954);
                 }
             }
             if (SELECCION == "ACTIVOS FIJOS")
@@ -182,11 +181,10 @@ namespace GALLALIX
             }
             if (SELECCION == "COMP INFLACIONARIO")
             {
-                int TTCTAS = Variables.Cuentas.TopeCuentas;
                 Excel.Worksheet FINF = Globals.ThisWorkbook.Application.Sheets["FINF"];
                 FINF.Unprotect(4954);
-                Aux12 FINFidai = new Aux12();
-                FINFidai.CargaFINF();
+                Aux12 INF = new Aux12();
+                INF.CargaFINF();
                 FINF.Visible = Excel.XlSheetVisibility.xlSheetVisible;
                 FINF.Activate();
                 DialogResult dialogResult = MessageBox.Show("ESTA OPCION IMPRIME EL COMP INFLACIONARIO", "AVISO DE LA APLICACION", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);

@@ -22,16 +22,16 @@ namespace GALLALIX
             // Only the active sheet is checked by name. Hoja3 is always the XMLB sheet, whichever
             // sheet is active.
             Worksheet Hoja = Globals.ThisWorkbook.Application.ActiveSheet;
-            Worksheet Hoja2 = Globals.ThisWorkbook.Application.Sheets["INICIO"];
+            Worksheet HojaInicio = Globals.ThisWorkbook.Application.Sheets["INICIO"];
             Worksheet Hoja3 = Globals.ThisWorkbook.Application.Sheets["XMLB"];
-            string ej = Convert.ToString(Hoja2.Range["C3"].Value);
-            string Obracion;
+            string ej = Convert.ToString(HojaInicio.Range["C3"].Value);
+            string Operacion;
             // The branches below compare the label text exactly. A ribbon item renamed to anything
             // other than these strings falls through and does nothing.
-            Obracion = dropDown5.SelectedItem.Label;
+            Operacion = dropDown5.SelectedItem.Label;
 
 
-            if (Obracion == "SELECT")
+            if (Operacion == "SELECT")
             {
                 // The active sheet is unprotected and protected again with the same argument used
                 // everywhere in this handler, so the cell can be selected. The argument must match
@@ -41,7 +41,7 @@ namespace GALLALIX
                 Hoja.Protect(4954);
             }
 
-            else if (Obracion == "HOJA DE DATOS")
+            else if (Operacion == "HOJA DE DATOS")
             {
                 Hoja3.Unprotect(4954);
                 // XMLB is made visible before it is activated, because a hidden sheet cannot be
@@ -63,7 +63,7 @@ namespace GALLALIX
 
             }
 
-            else if (Obracion == "M01")        // MES 1
+            else if (Operacion == "M01")        // MES 1
             {
                 // Imports are refused unless XMLB is the active sheet, so the data does not land
                 // on another sheet.
@@ -134,7 +134,7 @@ namespace GALLALIX
                 }
             }
 
-            else if (Obracion == "M02")         // MES 2
+            else if (Operacion == "M02")         // MES 2
             {
                 if (Hoja.Name != "XMLB")
                 {
@@ -186,7 +186,7 @@ namespace GALLALIX
                 }
             }
 
-            else if (Obracion == "M03")          // MES 3
+            else if (Operacion == "M03")          // MES 3
             {
                 if (Hoja.Name != "XMLB")
                 {
@@ -233,7 +233,7 @@ namespace GALLALIX
                     System.Windows.Forms.SendKeys.SendWait("{ENTER}");
                 }
             }
-           else if (Obracion == "M04")          // MES 4
+           else if (Operacion == "M04")          // MES 4
             {
                 if (Hoja.Name != "XMLB")
                 {
@@ -280,7 +280,7 @@ namespace GALLALIX
                     System.Windows.Forms.SendKeys.SendWait("{ENTER}");
                 }
             }
-            else if (Obracion == "M05")         // MES 5
+            else if (Operacion == "M05")         // MES 5
             {
                 if (Hoja.Name != "XMLB")
                 {
@@ -327,7 +327,7 @@ namespace GALLALIX
                     System.Windows.Forms.SendKeys.SendWait("{ENTER}");
                 }
             }
-            else if (Obracion == "M06")         // MES 6
+            else if (Operacion == "M06")         // MES 6
             {
                 if (Hoja.Name != "XMLB")
                 {
@@ -374,7 +374,7 @@ namespace GALLALIX
                     System.Windows.Forms.SendKeys.SendWait("{ENTER}");
                 }
             }
-            else if (Obracion == "M07")         // MES 7
+            else if (Operacion == "M07")         // MES 7
             {
                 if (Hoja.Name != "XMLB")
                 {
@@ -422,7 +422,7 @@ namespace GALLALIX
                 }
             }
 
-            else if (Obracion == "M08")        // MES 8
+            else if (Operacion == "M08")        // MES 8
             {
                 if (Hoja.Name != "XMLB")
                 {
@@ -470,7 +470,7 @@ namespace GALLALIX
                 }
             }
 
-            else if (Obracion == "M09")         // MES 9
+            else if (Operacion == "M09")         // MES 9
             {
                 if (Hoja.Name != "XMLB")
                 {
@@ -518,7 +518,7 @@ namespace GALLALIX
                 }
             }
 
-            else if (Obracion == "M10")        // MES 10
+            else if (Operacion == "M10")        // MES 10
             {
                 if (Hoja.Name != "XMLB")
                 {
@@ -566,7 +566,7 @@ namespace GALLALIX
                 }
             }
 
-            else if (Obracion == "M11")          // MES 11
+            else if (Operacion == "M11")          // MES 11
             {
                 if (Hoja.Name != "XMLB")
                 {
@@ -614,7 +614,7 @@ namespace GALLALIX
                 }
             }
 
-            else if (Obracion == "M12")             // MES 12
+            else if (Operacion == "M12")             // MES 12
             {
                 if (Hoja.Name != "XMLB")
                 {
@@ -664,7 +664,7 @@ namespace GALLALIX
                 }
             }
 
-            else if (Obracion == "ELIMINAR MES")
+            else if (Operacion == "ELIMINAR MES")
             {
                 // Clearing is allowed only from XMLB. Here the message does not return early; the
                 // else branch simply does not run.

@@ -12,9 +12,9 @@ namespace GALLALIX
             Excel.Worksheet ws = (Excel.Worksheet)Globals.ThisWorkbook.Application.ActiveSheet;
             // Obtained whatever sheet is active, so the DEPAF sheet must exist even when the
             // button is used on another sheet, or the lookup fails before the name check.
-            Excel.Worksheet WSTOPEAF = (Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["DEPAF"];
+            Excel.Worksheet WSDEPAF = (Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["DEPAF"];
             string nombrehoja = ws.Name;
-            int tope = (Variables.Activos.TopeActivos);
+            int tope = Variables.Activos.TopeActivos;
 
             if (nombrehoja != "DEPAF")
             {
@@ -27,12 +27,12 @@ namespace GALLALIX
                 // row below it, selected next, is the first empty row after the asset list.
                 ultima = ws.get_Range("A" + tope.ToString()).get_End(Microsoft.Office.Interop.Excel.XlDirection.xlUp);
                 // Selection only works on the active sheet; after the name check the active sheet
-                // is DEPAF, so ActiveCell read through WSTOPEAF is the cell selected here.
+                // is DEPAF, so ActiveCell read through WSDEPAF is the cell selected here.
                 ultima[2, System.Type.Missing].Select();
                 // ultimo is the first empty row under the list, not the last asset, so the formula
                 // block reaches one row too far; that extra row is cleared after the loop.
-                int ultimo = WSTOPEAF.Application.ActiveCell.Row;
-                Excel.Range rango = WSTOPEAF.get_Range("A5:A" + ultimo.ToString());
+                int ultimo = WSDEPAF.Application.ActiveCell.Row;
+                Excel.Range rango = WSDEPAF.get_Range("A5:A" + ultimo.ToString());
                 // COMPROBACION
                 if (ultimo == 5)
                 {
@@ -42,48 +42,48 @@ namespace GALLALIX
                 {
                     // The sheet must be unprotected before FormulaLocal can be written to its
                     // locked cells, and protected again with the same password afterwards.
-                    WSTOPEAF.Unprotect(4954);
+                    WSDEPAF.Unprotect(4954);
                     foreach (Excel.Range item in rango)
                     {
                         // Rewritten on every pass of the loop, though each pass writes the same
                         // formulas to the whole H5:H{ultimo} block; one write per column would
                         // give the same result. Relative references such as G5 are shifted per row
                         // by Excel, so row 7 reads G7.
-                        WSTOPEAF.get_Range("H5:H" + ultimo.ToString()).FormulaLocal = "=SI(G5=\"N\",BUSCARX(ENTERO($A$3),TOPEAF!$A$2:$A$19,TOPEAF!$B$2:$B$19,0,0),SI(G5=\"H\",BUSCARX(ENTERO($A$3),TOPEAF!$A$2:$A$19,TOPEAF!$C$2:$C$19,0,0),0))";
-                        WSTOPEAF.get_Range("I5:I" + ultimo.ToString()).FormulaLocal = "=BUSCARX(B5,TIPOAF!$A$2:$A$16,TIPOAF!$B$2:$B$16,0,0)";
-                        WSTOPEAF.get_Range("J5:J" + ultimo.ToString()).FormulaLocal = "=BUSCARX(I5,TIPOAF!$B$2:$B$16,TIPOAF!$C$2:$C$16,0,0)/100";
-                        WSTOPEAF.get_Range("K5:K" + ultimo.ToString()).FormulaLocal = "=BUSCARX(I5,TIPOAF!$B$2:$B$16,TIPOAF!$D$2:$D$16,0,0)/100";
-                        WSTOPEAF.get_Range("L5:L" + ultimo.ToString()).FormulaLocal = "=F5*(J5/12)";
-                        WSTOPEAF.get_Range("M5:M" + ultimo.ToString()).FormulaLocal = "=SI.ERROR((1/J5) * 12,0)";
+                        WSDEPAF.get_Range("H5:H" + ultimo.ToString()).FormulaLocal = "=SI(G5=\"N\",BUSCARX(ENTERO($A$3),TOPEAF!$A$2:$A$19,TOPEAF!$B$2:$B$19,0,0),SI(G5=\"H\",BUSCARX(ENTERO($A$3),TOPEAF!$A$2:$A$19,TOPEAF!$C$2:$C$19,0,0),0))";
+                        WSDEPAF.get_Range("I5:I" + ultimo.ToString()).FormulaLocal = "=BUSCARX(B5,TIPOAF!$A$2:$A$16,TIPOAF!$B$2:$B$16,0,0)";
+                        WSDEPAF.get_Range("J5:J" + ultimo.ToString()).FormulaLocal = "=BUSCARX(I5,TIPOAF!$B$2:$B$16,TIPOAF!$C$2:$C$16,0,0)/100";
+                        WSDEPAF.get_Range("K5:K" + ultimo.ToString()).FormulaLocal = "=BUSCARX(I5,TIPOAF!$B$2:$B$16,TIPOAF!$D$2:$D$16,0,0)/100";
+                        WSDEPAF.get_Range("L5:L" + ultimo.ToString()).FormulaLocal = "=F5*(J5/12)";
+                        WSDEPAF.get_Range("M5:M" + ultimo.ToString()).FormulaLocal = "=SI.ERROR((1/J5) * 12,0)";
                         // Months elapsed from D5 to Z3, plus one, capped at the useful life M5.
                         // Example: J5 = 0.1 gives M5 = 120 months.
-                        WSTOPEAF.get_Range("N5:N" + ultimo.ToString()).FormulaLocal = "=SI(SI.ERROR(SIFECHA(D5,$Z$3,\"M\"),0)>M5,M5,SI.ERROR(SIFECHA(D5,$Z$3,\"M\")+1,0))";
-                        WSTOPEAF.get_Range("O5:O" + ultimo.ToString()).FormulaLocal = "=SI(E5=0,SI((M5-N5)>12,SI(AÑO(D5)<AÑO($AA$3),12,ENTERO(($AA$3-D5)/30)),M5-N5),SI(AÑO(E5)=AÑO($AA$3),MES(E5)-1,0))";
-                        WSTOPEAF.get_Range("P5:P" + ultimo.ToString()).FormulaLocal = "=L5*N5";
-                        WSTOPEAF.get_Range("Q5:Q" + ultimo.ToString()).FormulaLocal = "=L5*O5";
-                        WSTOPEAF.get_Range("R5:R" + ultimo.ToString()).FormulaLocal = "=P5+Q5";
-                        WSTOPEAF.get_Range("S5:S" + ultimo.ToString()).FormulaLocal = "=F5*(K5/12)";
-                        WSTOPEAF.get_Range("T5:T" + ultimo.ToString()).FormulaLocal = "=SI.ERROR((1/K5) * 12,0)";
-                        WSTOPEAF.get_Range("U5:U" + ultimo.ToString()).FormulaLocal = "=SI.ERROR(SI(SIFECHA(D5,$Z$3,\"M\")>T5,T5,SIFECHA(D5,$Z$3,\"M\")+1),0)";
-                        WSTOPEAF.get_Range("V5:V" + ultimo.ToString()).FormulaLocal = "=SI(E5=0,SI((T5-U5)>12,SI(AÑO(D5)<AÑO($AA$3),12,ENTERO(($AA$3-D5)/30)),T5-U5),SI(AÑO(E5)=AÑO($AA$3),MES(E5)-1,0))";
-                        WSTOPEAF.get_Range("W5:W" + ultimo.ToString()).FormulaLocal = "=SI(O(G5=\"N\",G5=\"H\"),SI((S5*U5)-H5<0,S5*U5,H5),S5*U5)";
-                        WSTOPEAF.get_Range("X5:X" + ultimo.ToString()).FormulaLocal = "=SI(O(G5=\"N\",G5=\"H\"),SI(W5+(S5*V5)>H5,SI(W5+(S5*V5)>H5,H5-W5,H5),S5*V5),S5*V5)";
-                        WSTOPEAF.get_Range("Y5:Y" + ultimo.ToString()).FormulaLocal = "=W5+X5";
+                        WSDEPAF.get_Range("N5:N" + ultimo.ToString()).FormulaLocal = "=SI(SI.ERROR(SIFECHA(D5,$Z$3,\"M\"),0)>M5,M5,SI.ERROR(SIFECHA(D5,$Z$3,\"M\")+1,0))";
+                        WSDEPAF.get_Range("O5:O" + ultimo.ToString()).FormulaLocal = "=SI(E5=0,SI((M5-N5)>12,SI(AÑO(D5)<AÑO($AA$3),12,ENTERO(($AA$3-D5)/30)),M5-N5),SI(AÑO(E5)=AÑO($AA$3),MES(E5)-1,0))";
+                        WSDEPAF.get_Range("P5:P" + ultimo.ToString()).FormulaLocal = "=L5*N5";
+                        WSDEPAF.get_Range("Q5:Q" + ultimo.ToString()).FormulaLocal = "=L5*O5";
+                        WSDEPAF.get_Range("R5:R" + ultimo.ToString()).FormulaLocal = "=P5+Q5";
+                        WSDEPAF.get_Range("S5:S" + ultimo.ToString()).FormulaLocal = "=F5*(K5/12)";
+                        WSDEPAF.get_Range("T5:T" + ultimo.ToString()).FormulaLocal = "=SI.ERROR((1/K5) * 12,0)";
+                        WSDEPAF.get_Range("U5:U" + ultimo.ToString()).FormulaLocal = "=SI.ERROR(SI(SIFECHA(D5,$Z$3,\"M\")>T5,T5,SIFECHA(D5,$Z$3,\"M\")+1),0)";
+                        WSDEPAF.get_Range("V5:V" + ultimo.ToString()).FormulaLocal = "=SI(E5=0,SI((T5-U5)>12,SI(AÑO(D5)<AÑO($AA$3),12,ENTERO(($AA$3-D5)/30)),T5-U5),SI(AÑO(E5)=AÑO($AA$3),MES(E5)-1,0))";
+                        WSDEPAF.get_Range("W5:W" + ultimo.ToString()).FormulaLocal = "=SI(O(G5=\"N\",G5=\"H\"),SI((S5*U5)-H5<0,S5*U5,H5),S5*U5)";
+                        WSDEPAF.get_Range("X5:X" + ultimo.ToString()).FormulaLocal = "=SI(O(G5=\"N\",G5=\"H\"),SI(W5+(S5*V5)>H5,SI(W5+(S5*V5)>H5,H5-W5,H5),S5*V5),S5*V5)";
+                        WSDEPAF.get_Range("Y5:Y" + ultimo.ToString()).FormulaLocal = "=W5+X5";
                         // Half of the remaining months, capped at 6 when more than 12 remain, and
                         // truncated. Example: V5 = 7 gives ENTERO(3.5) = 3. AC then reads INPC
                         // column AB5+1 of the year row for AA3.
-                        WSTOPEAF.get_Range("AB5:AB" + ultimo.ToString()).FormulaLocal = "=ENTERO(SI(V5>12,6,V5/2))";
+                        WSDEPAF.get_Range("AB5:AB" + ultimo.ToString()).FormulaLocal = "=ENTERO(SI(V5>12,6,V5/2))";
                         // The inflation factor is the INPC of the AA3 year at month AB5 divided by
                         // the INPC of the year and month of C5. Any factor below 1, and any lookup
                         // error, is replaced by 1. When X5 is 0, 0 is also replaced by 1, and AD5
                         // stays 0 anyway.
-                        WSTOPEAF.get_Range("AC5:AC" + ultimo.ToString()).FormulaLocal = "=SI(SI.ERROR(SI(X5=0,0,BUSCARV(AÑO($AA$3),INPC!$A$2:$M$60,AB5+1,FALSO)/BUSCARV(AÑO(C5),INPC!$A$2:$M$60,MES(C5)+1,FALSO)),0)<1,1,SI.ERROR(SI(X5=0,0,BUSCARV(AÑO($AA$3),INPC!$A$2:$M$60,AB5+1,FALSO)/BUSCARV(AÑO(C5),INPC!$A$2:$M$60,MES(C5)+1,FALSO)),0))";
-                        WSTOPEAF.get_Range("AD5:AD" + ultimo.ToString()).FormulaLocal = "=X5*AC5";
+                        WSDEPAF.get_Range("AC5:AC" + ultimo.ToString()).FormulaLocal = "=SI(SI.ERROR(SI(X5=0,0,BUSCARV(AÑO($AA$3),INPC!$A$2:$M$60,AB5+1,FALSO)/BUSCARV(AÑO(C5),INPC!$A$2:$M$60,MES(C5)+1,FALSO)),0)<1,1,SI.ERROR(SI(X5=0,0,BUSCARV(AÑO($AA$3),INPC!$A$2:$M$60,AB5+1,FALSO)/BUSCARV(AÑO(C5),INPC!$A$2:$M$60,MES(C5)+1,FALSO)),0))";
+                        WSDEPAF.get_Range("AD5:AD" + ultimo.ToString()).FormulaLocal = "=X5*AC5";
                     }
                     // Erases the formulas written into the extra empty row below the list; it
                     // depends on the active cell still being that row.
-                    WSTOPEAF.Application.ActiveCell.EntireRow.ClearContents();
-                    WSTOPEAF.Protect(4954);
+                    WSDEPAF.Application.ActiveCell.EntireRow.ClearContents();
+                    WSDEPAF.Protect(4954);
                 }
             }
         }
@@ -191,21 +191,21 @@ namespace GALLALIX
 
                 if (where == "CFDIC")
                 {
-                    Excel.Worksheet WSCFDIRC = (Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["CFDIC"];
-                    WSCFDIRC.Application.ScreenUpdating = false;//QUITAMOS PANTALLA
-                    WSCFDIRC.Unprotect(4954);
-                    WSCFDIRC.Visible = Excel.XlSheetVisibility.xlSheetVisible;
-                    WSCFDIRC.Activate();
+                    Excel.Worksheet WSCFDIC = (Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["CFDIC"];
+                    WSCFDIC.Application.ScreenUpdating = false;//QUITAMOS PANTALLA
+                    WSCFDIC.Unprotect(4954);
+                    WSCFDIC.Visible = Excel.XlSheetVisibility.xlSheetVisible;
+                    WSCFDIC.Activate();
                     //cargamos la informacion en la hoja de trabajo seleccionada
                     Aux4 aux = new Aux4();
                     aux.CargaCFDIC();
                     //ordenamos en la hoja
-                    WSCFDIRC.Range["A1"].Activate();
-                    WSCFDIRC.Rows.Application.ActiveWindow.SplitRow = 1;
-                    WSCFDIRC.Rows.Application.ActiveWindow.FreezePanes = true;
-                    WSCFDIRC.Range["A2"].Activate();
-                    WSCFDIRC.Protect(4954);
-                    WSCFDIRC.Application.ScreenUpdating = true;
+                    WSCFDIC.Range["A1"].Activate();
+                    WSCFDIC.Rows.Application.ActiveWindow.SplitRow = 1;
+                    WSCFDIC.Rows.Application.ActiveWindow.FreezePanes = true;
+                    WSCFDIC.Range["A2"].Activate();
+                    WSCFDIC.Protect(4954);
+                    WSCFDIC.Application.ScreenUpdating = true;
                 }
 
                 if (where == "CFDIN")

@@ -8,10 +8,10 @@ namespace GALLALIX
 {
     public partial class Ribbon1
     {
-        #region BOTONES DE GENERAL LIMITADO DE CREDITO
+        #region BOTONES DE CATALOGO
 
         /// <summary>
-        /// Handles the credit-catalog menu; the selected label picks the action. "XMES" and
+        /// Handles the account-catalog menu; the selected label picks the action. "XMES" and
         /// "ELIMINAR MES" do nothing unless the active sheet is XMLC, while "FILTRAR NIVEL" acts on
         /// XMLC from any sheet.
         /// </summary>
@@ -54,16 +54,16 @@ namespace GALLALIX
                         System.Windows.Forms.MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DE LA APLICACION", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         return;
                     }
-                    System.Windows.Forms.OpenFileDialog LeeCNBV = new System.Windows.Forms.OpenFileDialog();
-                    LeeCNBV.Multiselect = false;
-                    LeeCNBV.Filter = "Archivos xml|*.xml";
+                    System.Windows.Forms.OpenFileDialog LeeCatalogo = new System.Windows.Forms.OpenFileDialog();
+                    LeeCatalogo.Multiselect = false;
+                    LeeCatalogo.Filter = "Archivos xml|*.xml";
 
-                    System.Windows.Forms.DialogResult Resultado = LeeCNBV.ShowDialog();
+                    System.Windows.Forms.DialogResult Resultado = LeeCatalogo.ShowDialog();
                     if (Resultado != System.Windows.Forms.DialogResult.OK) { return; }
 
                     // The sheet is unprotected for loading and protected again once it is loaded.
                     wscatalogo.Unprotect(Password: 4954);
-                    string FilePath2 = LeeCNBV.FileName;
+                    string FilePath2 = LeeCatalogo.FileName;
                     wscatalogo.Range["A2"].Value = FilePath2;
                     // Reads the path back from A2 instead of using FilePath2, so the Ncat calls
                     // get exactly what the cell holds.
@@ -116,7 +116,7 @@ namespace GALLALIX
         private void dropDown7_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
             Excel.Worksheet ws1 = Globals.ThisWorkbook.Application.ActiveSheet;
-            Excel.Worksheet wscatalogo = Globals.ThisWorkbook.Application.Sheets["INICIO"];
+            Excel.Worksheet wsinicio = Globals.ThisWorkbook.Application.Sheets["INICIO"];
             var selectedText = dropDown7.SelectedItem.Label;
             switch (selectedText)
             {
@@ -125,10 +125,10 @@ namespace GALLALIX
                 default:
                     // Every option except "SELECT" needs the fiscal year in INICIO!C3. Without it
                     // the user is sent to INICIO and nothing else runs.
-                    if (wscatalogo.Range["C3"].Value == null)// Revisara si el campo C3 esta vacio y mandara mensaje de alerta.
+                    if (wsinicio.Range["C3"].Value == null)// Revisara si el campo C3 esta vacio y mandara mensaje de alerta.
                     {
                         System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DE LA APLICACION", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-                        wscatalogo.Activate();
+                        wsinicio.Activate();
                         break;
                     }
 
@@ -185,8 +185,8 @@ namespace GALLALIX
                                 return;
                             }
                             wsaut.Unprotect(Password: 4954);
-                            Aux12 fomras = new Aux12();
-                            fomras.Cargaformulas();
+                            Aux12 formulas = new Aux12();
+                            formulas.Cargaformulas();
                             System.Windows.Forms.MessageBox.Show("FACTOR DE UTILIDAD CALCULADO", "AVISO DE LA APLICACION");
                             wsaut.Range["C45"].Activate();
                             System.Windows.Forms.SendKeys.Send("{ENTER}");

@@ -4,7 +4,6 @@ using Microsoft.Office.Interop.Excel;
 using Excel= Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Core;
 using Microsoft.VisualBasic;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 
 namespace GALLALIX
@@ -12,20 +11,20 @@ namespace GALLALIX
     public partial class Ribbon1
     {
         /// <summary>
-        /// Handles the monthly menu. "SELECT" only returns the cursor to A2 of whatever sheet is
+        /// Handles the declarations menu. "SELECT" only returns the cursor to A2 of whatever sheet is
         /// active; any other item first requires a calculation year in INICIO!C3.
         /// </summary>
         private void dropDown16_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
-            Excel.Worksheet dropDown16 = Globals.ThisWorkbook.Application.ActiveSheet;
+            Excel.Worksheet activeSheet = Globals.ThisWorkbook.Application.ActiveSheet;
 
-            Excel.Worksheet sheet3 = Globals.ThisWorkbook.Application.Sheets["INICIO"];
+            Excel.Worksheet inicio = Globals.ThisWorkbook.Application.Sheets["INICIO"];
 
             
 
-            Excel.Worksheet sheet9a = Globals.ThisWorkbook.Application.Sheets["DYP"];
+            Excel.Worksheet dyp = Globals.ThisWorkbook.Application.Sheets["DYP"];
 
-            Excel.Worksheet sheet7 = Globals.ThisWorkbook.Application.Sheets["DEJER"];
+            Excel.Worksheet dejer = Globals.ThisWorkbook.Application.Sheets["DEJER"];
 
 
             string cont = this.dropDown16.SelectedItem.Label;
@@ -34,17 +33,17 @@ namespace GALLALIX
                 case "SELECT":
                     // The active sheet is unprotected only long enough to move the selection, then
                     // protected again with the same password.
-                    dropDown16.Unprotect(4954);
-                    dropDown16.Range["A2"].Activate();
-                    dropDown16.Protect(4954);
+                    activeSheet.Unprotect(4954);
+                    activeSheet.Range["A2"].Activate();
+                    activeSheet.Protect(4954);
                     break;
                 default:
-                    // An empty year cell reads as null through Interop, so both menus stop here
+                    // An empty year cell reads as null through Interop, so both items stop here
                     // and take the user back to INICIO.
-                    if (sheet3.Range["C3"].Value == null)
+                    if (inicio.Range["C3"].Value == null)
                     {
                         MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        sheet3.Activate();
+                        inicio.Activate();
                     }
                     else
                     {
@@ -53,29 +52,29 @@ namespace GALLALIX
                             
                             // The sheet is made visible and activated before Aux17 fills it, so
                             // the fill runs against a shown, active sheet.
-                            sheet9a.Unprotect(4954);
-                            sheet9a.Visible = XlSheetVisibility.xlSheetVisible;
-                            sheet9a.Activate();
+                            dyp.Unprotect(4954);
+                            dyp.Visible = XlSheetVisibility.xlSheetVisible;
+                            dyp.Activate();
 
                             Aux17 ra = new Aux17();
                             ra.cargaDYP();
 
-                            sheet9a.Range["A1"].Activate();
+                            dyp.Range["A1"].Activate();
                             
 
                             // DYP is protected again after the fill.
-                            sheet9a.Protect(4954);
+                            dyp.Protect(4954);
                         }
 
                         if (cont == "DEL EJERCICIO")
                         {
-                            sheet7.Unprotect(4954);
-                            sheet7.Visible = XlSheetVisibility.xlSheetVisible;
-                            sheet7.Activate();
+                            dejer.Unprotect(4954);
+                            dejer.Visible = XlSheetVisibility.xlSheetVisible;
+                            dejer.Activate();
                             Aux25 dej = new Aux25();
                             dej.CargaDEJER();
-                            sheet7.Range["A1"].Activate();
-                            sheet7.Protect(4954);
+                            dejer.Range["A1"].Activate();
+                            dejer.Protect(4954);
                         }
                     }
 
@@ -91,9 +90,9 @@ namespace GALLALIX
         /// </summary>
         private void dropDown17_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
-            Excel.Worksheet sheet3 = Globals.ThisWorkbook.Application.Sheets["INICIO"];
-            Excel.Worksheet dropDown17 = Globals.ThisWorkbook.Application.Sheets["ISRA"];
-            Excel.Worksheet sheet9b = Globals.ThisWorkbook.Application.Sheets["ISRC"];
+            Excel.Worksheet inicio = Globals.ThisWorkbook.Application.Sheets["INICIO"];
+            Excel.Worksheet isra = Globals.ThisWorkbook.Application.Sheets["ISRA"];
+            Excel.Worksheet isrc = Globals.ThisWorkbook.Application.Sheets["ISRC"];
             string con = this.dropDown17.SelectedItem.Label;
 
             switch (con)
@@ -102,41 +101,41 @@ namespace GALLALIX
                     break;
                 default:
 
-                    if (sheet3.Range["C3"].Value == null)
+                    if (inicio.Range["C3"].Value == null)
                     {
                         MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        sheet3.Activate();
+                        inicio.Activate();
                     }
                     else
                     {
                         if (con == "CALCULO ANUAL")
                         {
-                            dropDown17.Unprotect(4954);
+                            isra.Unprotect(4954);
 
-                            dropDown17.Visible = XlSheetVisibility.xlSheetVisible;
-                            dropDown17.Activate();
+                            isra.Visible = XlSheetVisibility.xlSheetVisible;
+                            isra.Activate();
                             Aux20 isr = new Aux20();
                             isr.CargaISRA();
 
                             // The cursor is moved to A1 before protecting, so the sheet opens at
                             // its top.
-                            dropDown17.Range["A1"].Activate();
+                            isra.Range["A1"].Activate();
                             
 
-                            dropDown17.Protect(4954);
+                            isra.Protect(4954);
                         }
                         if (con == "CONCILIACION")
                         {
-                            sheet9b.Unprotect(4954);
+                            isrc.Unprotect(4954);
             
-                            sheet9b.Visible = XlSheetVisibility.xlSheetVisible;
-                            sheet9b.Activate();
+                            isrc.Visible = XlSheetVisibility.xlSheetVisible;
+                            isrc.Activate();
                             Aux21 isc = new Aux21();
                             isc.CargaISRC();
 
-                            sheet9b.Range["A1"].Activate();
+                            isrc.Range["A1"].Activate();
 
-                            sheet9b.Protect(4954);
+                            isrc.Protect(4954);
                         }
 
                     }

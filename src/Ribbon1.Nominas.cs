@@ -1,16 +1,8 @@
-using System.Data.OleDb;
-using System.Data.Odbc;
 using System.Windows.Forms;
-using Microsoft.Win32.SafeHandles;
-using System.Security;
 using Microsoft.Office.Tools.Excel;
-using Microsoft.Win32;
 using Office = Microsoft.Office.Core;
-using Vsto = Microsoft.Office.Tools.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
-using System.Xml.XPath;
 using Microsoft.Office.Tools.Ribbon;
-using Microsoft.CSharp.RuntimeBinder;
 
 namespace GALLALIX
 {

@@ -1,14 +1,8 @@
 using System;
-using System.Security.Cryptography;
-using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 
 using Excel = Microsoft.Office.Interop.Excel;
 using Office = Microsoft.Office.Core;
-using System.Windows;
-using Microsoft.Win32;
-using System.Xml.Serialization;
-using System.IO.Compression;
 
 
 namespace GALLALIX
