@@ -60,9 +60,9 @@ namespace GALLALIX
             h17.Range["R4,A50:R50"].Font.Color = XlRgbColor.rgbWhite;
             h17.Range["A4:Q4"].Interior.Color = XlRgbColor.rgbLightGreen;
 
-            var bordersBBVA = h17.Range["A1:R49"].Borders;
-            bordersBBVA.LineStyle = XlLineStyle.xlDot;
-            bordersBBVA.Weight = XlBorderWeight.xlHairline;
+            var borders = h17.Range["A1:R49"].Borders;
+            borders.LineStyle = XlLineStyle.xlDot;
+            borders.Weight = XlBorderWeight.xlHairline;
 
             h17.Range["A5:Q49"].Locked = false;
 

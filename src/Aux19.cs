@@ -163,20 +163,20 @@ namespace GALLALIX
         //CARGAR FORMULAS 
         public void CB()
         {
-            // var1 is the last data row used in the CFDIE ranges, taken from CFDIE!AB1, and var2
+            // lastRowE is the last data row used in the CFDIE ranges, taken from CFDIE!AB1, and lastRowC
             // the last row for CFDIC, taken from CFDIC!Z1. When the cell is empty, "2" is used, so
             // the ranges cover only row 2. The value is spliced into the formula text as it
             // stands, so AB1 and Z1 must hold a plain row number.
-            var var1 = "2";
-            if (h2.Range["AB1"].Value != null) { var1 = h2.Range["AB1"].Value.ToString(); }
-            var var2 = "2";
-            if (h4.Range["Z1"].Value != null) { var2 = h4.Range["Z1"].Value.ToString(); }
+            var lastRowE = "2";
+            if (h2.Range["AB1"].Value != null) { lastRowE = h2.Range["AB1"].Value.ToString(); }
+            var lastRowC = "2";
+            if (h4.Range["Z1"].Value != null) { lastRowC = h4.Range["Z1"].Value.ToString(); }
             //I MENSUAL
-            h19.Range["B5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + var1 + ",CFDIE!$G$2:$G" + var1 + ",\"I\",CFDIE!$AB$2:$AB$" + var1 + ",$A$3 & \"01\"),0)";
+            h19.Range["B5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!$G$2:$G" + lastRowE + ",\"I\",CFDIE!$AB$2:$AB$" + lastRowE + ",$A$3 & \"01\"),0)";
             // Cancelled income is summed the same way from CFDIC, using column M amounts and
             // column Y keys, then negated. Row 10 can then simply add rows 5 to 9 and have
             // cancellations reduce the total.
-            h19.Range["B6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + var2 + ",CFDIC!$G$2:$G" + var2 + ",\"I\",CFDIC!$Y$2:$Y$" + var2 + ",$A$3 & \"01\"),0)*-1";
+            h19.Range["B6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + lastRowC + ",CFDIC!$G$2:$G" + lastRowC + ",\"I\",CFDIC!$Y$2:$Y$" + lastRowC + ",$A$3 & \"01\"),0)*-1";
             h19.Range["B10"].FormulaLocal = "=SUMA(B5:B9)";
             // In January the period total equals the month. From February on, row 11 is the
             // previous column's row 11 plus this month's row 10, so a value of 100 in each of
@@ -200,7 +200,7 @@ namespace GALLALIX
             h19.Range["B18"].FormulaLocal = "=(B16*B17)";
             // Withholdings for the month are the CFDIE column S amounts on rows whose column L
             // equals the month number, 1 here through 12 in column M.
-            h19.Range["B19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",1)";
+            h19.Range["B19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",1)";
             h19.Range["B20"].FormulaLocal = "=B19";
             // Accumulated withholdings are subtracted with no floor, so this row can be negative
             // when withholdings exceed the calculated payment.
@@ -218,13 +218,13 @@ namespace GALLALIX
         /// </summary>
         public void CC()
         {
-            var var1 = "2";
-            if (h2.Range["AB1"].Value != null) { var1 = h2.Range["AB1"].Value.ToString(); }
-            var var2 = "2";
-            if (h4.Range["Z1"].Value != null) { var2 = h4.Range["Z1"].Value.ToString(); }
+            var lastRowE = "2";
+            if (h2.Range["AB1"].Value != null) { lastRowE = h2.Range["AB1"].Value.ToString(); }
+            var lastRowC = "2";
+            if (h4.Range["Z1"].Value != null) { lastRowC = h4.Range["Z1"].Value.ToString(); }
             //II MENSUAL
-            h19.Range["C5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + var1 + ",CFDIE!$G$2:$G" + var1 + ",\"I\",CFDIE!$AB$2:AB$" + var1 + ",$A$3 & \"02\"),0)";
-            h19.Range["C6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + var2 + ",CFDIC!$G$2:$G" + var2 + ",\"I\",CFDIC!$Y$2:$Y$" + var2 + ",$A$3 & \"02\"),0)*-1";
+            h19.Range["C5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!$G$2:$G" + lastRowE + ",\"I\",CFDIE!$AB$2:AB$" + lastRowE + ",$A$3 & \"02\"),0)";
+            h19.Range["C6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + lastRowC + ",CFDIC!$G$2:$G" + lastRowC + ",\"I\",CFDIC!$Y$2:$Y$" + lastRowC + ",$A$3 & \"02\"),0)*-1";
             h19.Range["C10"].FormulaLocal = "=SUMA(C5:C9)";
             // The accumulation chain starts here; every later month points at the column just
             // before it.
@@ -235,7 +235,7 @@ namespace GALLALIX
             h19.Range["C16"].FormulaLocal = "=SI((C13-C15)<0,0,(C13-C15))";
             h19.Range["C17"].FormulaLocal = tasa;
             h19.Range["C18"].FormulaLocal = "=(C16*C17)";
-            h19.Range["C19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",2)";
+            h19.Range["C19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",2)";
             h19.Range["C20"].FormulaLocal = "=B20+C19";
             h19.Range["C21"].FormulaLocal = "=C18-C20";
             h19.Range["C22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,2)";
@@ -244,13 +244,13 @@ namespace GALLALIX
         }
         public void CD()
         {
-            var var1 = "2";
-            if (h2.Range["AB1"].Value != null) { var1 = h2.Range["AB1"].Value.ToString(); }
-            var var2 = "2";
-            if (h4.Range["Z1"].Value != null) { var2 = h4.Range["Z1"].Value.ToString(); }
+            var lastRowE = "2";
+            if (h2.Range["AB1"].Value != null) { lastRowE = h2.Range["AB1"].Value.ToString(); }
+            var lastRowC = "2";
+            if (h4.Range["Z1"].Value != null) { lastRowC = h4.Range["Z1"].Value.ToString(); }
             //III MENSUAL
-            h19.Range["D5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + var1 + ",CFDIE!$G$2:$G" + var1 + ",\"I\",CFDIE!$AB$2:AB$" + var1 + ",$A$3 & \"03\"),0)";
-            h19.Range["D6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + var2 + ",CFDIC!$G$2:$G" + var2 + ",\"I\",CFDIC!$Y$2:$Y$" + var2 + ",$A$3 & \"03\"),0)*-1";
+            h19.Range["D5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!$G$2:$G" + lastRowE + ",\"I\",CFDIE!$AB$2:AB$" + lastRowE + ",$A$3 & \"03\"),0)";
+            h19.Range["D6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + lastRowC + ",CFDIC!$G$2:$G" + lastRowC + ",\"I\",CFDIC!$Y$2:$Y$" + lastRowC + ",$A$3 & \"03\"),0)*-1";
             h19.Range["D10"].FormulaLocal = "=SUMA(D4:D9)";
             h19.Range["D11"].FormulaLocal = "=C11+D10";
             h19.Range["D12"].FormulaLocal = "=DECIMAL(SI(FUTI!$E$9>=3,FUTI!$E$8,SI(FUTI!$C$9>=3,FUTI!$C$8,FUTI!$D$8)),4)";
@@ -259,7 +259,7 @@ namespace GALLALIX
             h19.Range["D16"].FormulaLocal = "=SI((D13-D15)<0,0,(D13-D15))";
             h19.Range["D17"].FormulaLocal = tasa;
             h19.Range["D18"].FormulaLocal = "=(D16*D17)";
-            h19.Range["D19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",3)";
+            h19.Range["D19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",3)";
             h19.Range["D20"].FormulaLocal = "=C20+D19";
             h19.Range["D21"].FormulaLocal = "=D18-D20";
             h19.Range["D22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,3)";
@@ -268,13 +268,13 @@ namespace GALLALIX
         }
         public void CE()
         {
-            var var1 = "2";
-            if (h2.Range["AB1"].Value != null) { var1 = h2.Range["AB1"].Value.ToString(); }
-            var var2 = "2";
-            if (h4.Range["Z1"].Value != null) { var2 = h4.Range["Z1"].Value.ToString(); }
+            var lastRowE = "2";
+            if (h2.Range["AB1"].Value != null) { lastRowE = h2.Range["AB1"].Value.ToString(); }
+            var lastRowC = "2";
+            if (h4.Range["Z1"].Value != null) { lastRowC = h4.Range["Z1"].Value.ToString(); }
             //IV MENSUAL
-            h19.Range["E5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + var1 + ",CFDIE!$G$2:$G" + var1 + ",\"I\",CFDIE!$AB$2:AB$" + var1 + ",$A$3 & \"04\"),0)";
-            h19.Range["E6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + var2 + ",CFDIC!$G$2:$G" + var2 + ",\"I\",CFDIC!$Y$2:$Y$" + var2 + ",$A$3 & \"04\"),0)*-1";
+            h19.Range["E5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!$G$2:$G" + lastRowE + ",\"I\",CFDIE!$AB$2:AB$" + lastRowE + ",$A$3 & \"04\"),0)";
+            h19.Range["E6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + lastRowC + ",CFDIC!$G$2:$G" + lastRowC + ",\"I\",CFDIC!$Y$2:$Y$" + lastRowC + ",$A$3 & \"04\"),0)*-1";
             h19.Range["E10"].FormulaLocal = "=SUMA(E4:E9)";
             h19.Range["E11"].FormulaLocal = "=D11+E10";
             h19.Range["E12"].FormulaLocal = "=DECIMAL(SI(FUTI!$E$9>=4,FUTI!$E$8,SI(FUTI!$C$9>=4,FUTI!$C$8,FUTI!$D$8)),4)";
@@ -283,7 +283,7 @@ namespace GALLALIX
             h19.Range["E16"].FormulaLocal = "=SI((E13-E15)<0,0,(E13-E15))";
             h19.Range["E17"].FormulaLocal = tasa;
             h19.Range["E18"].FormulaLocal = "=(E16*E17)";
-            h19.Range["E19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",4)";
+            h19.Range["E19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",4)";
             h19.Range["E20"].FormulaLocal = "=D20+E19";
             h19.Range["E21"].FormulaLocal = "=E18-E20";
             h19.Range["E22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,4)";
@@ -292,13 +292,13 @@ namespace GALLALIX
         }
         public void CF()
         {
-            var var1 = "2";
-            if (h2.Range["AB1"].Value != null) { var1 = h2.Range["AB1"].Value.ToString(); }
-            var var2 = "2";
-            if (h4.Range["Z1"].Value != null) { var2 = h4.Range["Z1"].Value.ToString(); }
+            var lastRowE = "2";
+            if (h2.Range["AB1"].Value != null) { lastRowE = h2.Range["AB1"].Value.ToString(); }
+            var lastRowC = "2";
+            if (h4.Range["Z1"].Value != null) { lastRowC = h4.Range["Z1"].Value.ToString(); }
             //V MENSUAL
-            h19.Range["F5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + var1 + ",CFDIE!$G$2:$G" + var1 + ",\"I\",CFDIE!$AB$2:AB$" + var1 + ",$A$3 & \"05\"),0)";
-            h19.Range["F6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + var2 + ",CFDIC!$G$2:$G" + var2 + ",\"I\",CFDIC!$Y$2:$Y$" + var2 + ",$A$3 & \"05\"),0)*-1";
+            h19.Range["F5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!$G$2:$G" + lastRowE + ",\"I\",CFDIE!$AB$2:AB$" + lastRowE + ",$A$3 & \"05\"),0)";
+            h19.Range["F6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + lastRowC + ",CFDIC!$G$2:$G" + lastRowC + ",\"I\",CFDIC!$Y$2:$Y$" + lastRowC + ",$A$3 & \"05\"),0)*-1";
             h19.Range["F10"].FormulaLocal = "=SUMA(F4:F9)";
             h19.Range["F11"].FormulaLocal = "=E11+F10";
             h19.Range["F12"].FormulaLocal = "=DECIMAL(SI(FUTI!$E$9>=5,FUTI!$E$8,SI(FUTI!$C$9>=5,FUTI!$C$8,FUTI!$D$8)),4)";
@@ -307,7 +307,7 @@ namespace GALLALIX
             h19.Range["F16"].FormulaLocal = "=SI((F13-F15)<0,0,(F13-F15))";
             h19.Range["F17"].FormulaLocal = tasa;
             h19.Range["F18"].FormulaLocal = "=(F16*F17)";
-            h19.Range["F19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",5)";
+            h19.Range["F19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",5)";
             h19.Range["F20"].FormulaLocal = "=E20+F19";
             h19.Range["F21"].FormulaLocal = "=F18-F20";
             h19.Range["F22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,5)";
@@ -316,13 +316,13 @@ namespace GALLALIX
         }
         public void CG()
         {
-            var var1 = "2";
-            if (h2.Range["AB1"].Value != null) { var1 = h2.Range["AB1"].Value.ToString(); }
-            var var2 = "2";
-            if (h4.Range["Z1"].Value != null) { var2 = h4.Range["Z1"].Value.ToString(); }
+            var lastRowE = "2";
+            if (h2.Range["AB1"].Value != null) { lastRowE = h2.Range["AB1"].Value.ToString(); }
+            var lastRowC = "2";
+            if (h4.Range["Z1"].Value != null) { lastRowC = h4.Range["Z1"].Value.ToString(); }
             //VI MENSUAL
-            h19.Range["G5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + var1 + ",CFDIE!$G$2:$G" + var1 + ",\"I\",CFDIE!$AB$2:AB$" + var1 + ",$A$3 & \"06\"),0)";
-            h19.Range["G6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + var2 + ",CFDIC!$G$2:$G" + var2 + ",\"I\",CFDIC!$Y$2:$Y$" + var2 + ",$A$3 & \"06\"),0)*-1";
+            h19.Range["G5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!$G$2:$G" + lastRowE + ",\"I\",CFDIE!$AB$2:AB$" + lastRowE + ",$A$3 & \"06\"),0)";
+            h19.Range["G6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + lastRowC + ",CFDIC!$G$2:$G" + lastRowC + ",\"I\",CFDIC!$Y$2:$Y$" + lastRowC + ",$A$3 & \"06\"),0)*-1";
             h19.Range["G10"].FormulaLocal = "=SUMA(G4:G9)";
             h19.Range["G11"].FormulaLocal = "=F11+G10";
             h19.Range["G12"].FormulaLocal = "=DECIMAL(SI(FUTI!$E$9>=6,FUTI!$E$8,SI(FUTI!$C$9>=6,FUTI!$C$8,FUTI!$D$8)),4)";
@@ -331,7 +331,7 @@ namespace GALLALIX
             h19.Range["G16"].FormulaLocal = "=SI((G13-G15)<0,0,(G13-G15))";
             h19.Range["G17"].FormulaLocal = tasa;
             h19.Range["G18"].FormulaLocal = "=(G16*G17)";
-            h19.Range["G19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",6)";
+            h19.Range["G19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",6)";
             h19.Range["G20"].FormulaLocal = "=F20+G19";
             h19.Range["G21"].FormulaLocal = "=G18-G20";
             h19.Range["G22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,6)";
@@ -340,13 +340,13 @@ namespace GALLALIX
         }
         public void CH()
         {
-            var var1 = "2";
-            if (h2.Range["AB1"].Value != null) { var1 = h2.Range["AB1"].Value.ToString(); }
-            var var2 = "2";
-            if (h4.Range["Z1"].Value != null) { var2 = h4.Range["Z1"].Value.ToString(); }
+            var lastRowE = "2";
+            if (h2.Range["AB1"].Value != null) { lastRowE = h2.Range["AB1"].Value.ToString(); }
+            var lastRowC = "2";
+            if (h4.Range["Z1"].Value != null) { lastRowC = h4.Range["Z1"].Value.ToString(); }
             //VII MENSUAL
-            h19.Range["H5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + var1 + ",CFDIE!$G$2:$G" + var1 + ",\"I\",CFDIE!$AB$2:AB$" + var1 + ",$A$3 & \"07\"),0)";
-            h19.Range["H6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + var2 + ",CFDIC!$G$2:$G" + var2 + ",\"I\",CFDIC!$Y$2:$Y$" + var2 + ",$A$3 & \"07\"),0)*-1";
+            h19.Range["H5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!$G$2:$G" + lastRowE + ",\"I\",CFDIE!$AB$2:AB$" + lastRowE + ",$A$3 & \"07\"),0)";
+            h19.Range["H6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + lastRowC + ",CFDIC!$G$2:$G" + lastRowC + ",\"I\",CFDIC!$Y$2:$Y$" + lastRowC + ",$A$3 & \"07\"),0)*-1";
             h19.Range["H10"].FormulaLocal = "=SUMA(H4:H9)";
             h19.Range["H11"].FormulaLocal = "=G11+H10";
             h19.Range["H12"].FormulaLocal = "=DECIMAL(SI(FUTI!$E$9>=7,FUTI!$E$8,SI(FUTI!$C$9>=7,FUTI!$C$8,FUTI!$D$8)),4)";
@@ -355,7 +355,7 @@ namespace GALLALIX
             h19.Range["H16"].FormulaLocal = "=SI((H13-H15)<0,0,(H13-H15))";
             h19.Range["H17"].FormulaLocal = tasa;
             h19.Range["H18"].FormulaLocal = "=(H16*H17)";
-            h19.Range["H19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",7)";
+            h19.Range["H19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",7)";
             h19.Range["H20"].FormulaLocal = "=G20+H19";
             h19.Range["H21"].FormulaLocal = "=H18-H20";
             h19.Range["H22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,7)";
@@ -364,13 +364,13 @@ namespace GALLALIX
         }
         public void CI()
         {
-            var var1 = "2";
-            if (h2.Range["AB1"].Value != null) { var1 = h2.Range["AB1"].Value.ToString(); }
-            var var2 = "2";
-            if (h4.Range["Z1"].Value != null) { var2 = h4.Range["Z1"].Value.ToString(); }
+            var lastRowE = "2";
+            if (h2.Range["AB1"].Value != null) { lastRowE = h2.Range["AB1"].Value.ToString(); }
+            var lastRowC = "2";
+            if (h4.Range["Z1"].Value != null) { lastRowC = h4.Range["Z1"].Value.ToString(); }
             //VIII MENSUAL
-            h19.Range["I5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + var1 + ",CFDIE!$G$2:$G" + var1 + ",\"I\",CFDIE!$AB$2:AB$" + var1 + ",$A$3 & \"08\"),0)";
-            h19.Range["I6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + var2 + ",CFDIC!$G$2:$G" + var2 + ",\"I\",CFDIC!$Y$2:$Y$" + var2 + ",$A$3 & \"08\"),0)*-1";
+            h19.Range["I5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!$G$2:$G" + lastRowE + ",\"I\",CFDIE!$AB$2:AB$" + lastRowE + ",$A$3 & \"08\"),0)";
+            h19.Range["I6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + lastRowC + ",CFDIC!$G$2:$G" + lastRowC + ",\"I\",CFDIC!$Y$2:$Y$" + lastRowC + ",$A$3 & \"08\"),0)*-1";
             h19.Range["I10"].FormulaLocal = "=SUMA(I4:I9)";
             h19.Range["I11"].FormulaLocal = "=H11+I10";
             h19.Range["I12"].FormulaLocal = "=DECIMAL(SI(FUTI!$E$9>=8,FUTI!$E$8,SI(FUTI!$C$9>=8,FUTI!$C$8,FUTI!$D$8)),4)";
@@ -379,7 +379,7 @@ namespace GALLALIX
             h19.Range["I16"].FormulaLocal = "=SI((I13-I15)<0,0,(I13-I15))";
             h19.Range["I17"].FormulaLocal = tasa;
             h19.Range["I18"].FormulaLocal = "=(I16*I17)";
-            h19.Range["I19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",8)";
+            h19.Range["I19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",8)";
             h19.Range["I20"].FormulaLocal = "=H20+I19";
             h19.Range["I21"].FormulaLocal = "=I18-I20";
             h19.Range["I22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,8)";
@@ -388,13 +388,13 @@ namespace GALLALIX
         }
         public void CJ()
         {
-            var var1 = "2";
-            if (h2.Range["AB1"].Value != null) { var1 = h2.Range["AB1"].Value.ToString(); }
-            var var2 = "2";
-            if (h4.Range["Z1"].Value != null) { var2 = h4.Range["Z1"].Value.ToString(); }
+            var lastRowE = "2";
+            if (h2.Range["AB1"].Value != null) { lastRowE = h2.Range["AB1"].Value.ToString(); }
+            var lastRowC = "2";
+            if (h4.Range["Z1"].Value != null) { lastRowC = h4.Range["Z1"].Value.ToString(); }
             //IX MENSUAL
-            h19.Range["J5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + var1 + ",CFDIE!$G$2:$G" + var1 + ",\"I\",CFDIE!$AB$2:AB$" + var1 + ",$A$3 & \"09\"),0)";
-            h19.Range["J6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + var2 + ",CFDIC!$G$2:$G" + var2 + ",\"I\",CFDIC!$Y$2:$Y$" + var2 + ",$A$3 & \"09\"),0)*-1";
+            h19.Range["J5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!$G$2:$G" + lastRowE + ",\"I\",CFDIE!$AB$2:AB$" + lastRowE + ",$A$3 & \"09\"),0)";
+            h19.Range["J6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + lastRowC + ",CFDIC!$G$2:$G" + lastRowC + ",\"I\",CFDIC!$Y$2:$Y$" + lastRowC + ",$A$3 & \"09\"),0)*-1";
             h19.Range["J10"].FormulaLocal = "=SUMA(J4:J9)";
             h19.Range["J11"].FormulaLocal = "=I11+J10";
             h19.Range["J12"].FormulaLocal = "=DECIMAL(SI(FUTI!$E$9>=9,FUTI!$E$8,SI(FUTI!$C$9>=9,FUTI!$C$8,FUTI!$D$8)),4)";
@@ -403,7 +403,7 @@ namespace GALLALIX
             h19.Range["J16"].FormulaLocal = "=SI((J13-J15)<0,0,(J13-J15))";
             h19.Range["J17"].FormulaLocal = tasa;
             h19.Range["J18"].FormulaLocal = "=(J16*J17)";
-            h19.Range["J19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",9)";
+            h19.Range["J19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",9)";
             h19.Range["J20"].FormulaLocal = "=I20+J19";
             h19.Range["J21"].FormulaLocal = "=J18-J20";
             h19.Range["J22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,9)";
@@ -412,13 +412,13 @@ namespace GALLALIX
         }
         public void CK()
         {
-            var var1 = "2";
-            if (h2.Range["AB1"].Value != null) { var1 = h2.Range["AB1"].Value.ToString(); }
-            var var2 = "2";
-            if (h4.Range["Z1"].Value != null) { var2 = h4.Range["Z1"].Value.ToString(); }
+            var lastRowE = "2";
+            if (h2.Range["AB1"].Value != null) { lastRowE = h2.Range["AB1"].Value.ToString(); }
+            var lastRowC = "2";
+            if (h4.Range["Z1"].Value != null) { lastRowC = h4.Range["Z1"].Value.ToString(); }
             //X MENSUAL
-            h19.Range["K5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + var1 + ",CFDIE!$G$2:$G" + var1 + ",\"I\",CFDIE!$AB$2:AB$" + var1 + ",$A$3 & \"10\"),0)";
-            h19.Range["K6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + var2 + ",CFDIC!$G$2:$G" + var2 + ",\"I\",CFDIC!$Y$2:$Y$" + var2 + ",$A$3 & \"10\"),0)*-1";
+            h19.Range["K5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!$G$2:$G" + lastRowE + ",\"I\",CFDIE!$AB$2:AB$" + lastRowE + ",$A$3 & \"10\"),0)";
+            h19.Range["K6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + lastRowC + ",CFDIC!$G$2:$G" + lastRowC + ",\"I\",CFDIC!$Y$2:$Y$" + lastRowC + ",$A$3 & \"10\"),0)*-1";
             h19.Range["K10"].FormulaLocal = "=SUMA(K4:K9)";
             h19.Range["K11"].FormulaLocal = "=J11+K10";
             h19.Range["K12"].FormulaLocal = "=DECIMAL(SI(FUTI!$E$9>=10,FUTI!$E$8,SI(FUTI!$C$9>=10,FUTI!$C$8,FUTI!$D$8)),4)";
@@ -427,7 +427,7 @@ namespace GALLALIX
             h19.Range["K16"].FormulaLocal = "=SI((K13-K15)<0,0,(K13-K15))";
             h19.Range["K17"].FormulaLocal = tasa;
             h19.Range["K18"].FormulaLocal = "=(K16*K17)";
-            h19.Range["K19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",10)";
+            h19.Range["K19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",10)";
             h19.Range["K20"].FormulaLocal = "=J20+K19";
             h19.Range["K21"].FormulaLocal = "=K18-K20";
             h19.Range["K22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,10)";
@@ -436,13 +436,13 @@ namespace GALLALIX
         }
         public void CL()
         {
-            var var1 = "2";
-            if (h2.Range["AB1"].Value != null) { var1 = h2.Range["AB1"].Value.ToString(); }
-            var var2 = "2";
-            if (h4.Range["Z1"].Value != null) { var2 = h4.Range["Z1"].Value.ToString(); }
+            var lastRowE = "2";
+            if (h2.Range["AB1"].Value != null) { lastRowE = h2.Range["AB1"].Value.ToString(); }
+            var lastRowC = "2";
+            if (h4.Range["Z1"].Value != null) { lastRowC = h4.Range["Z1"].Value.ToString(); }
             //XI MENSUAL
-            h19.Range["L5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + var1 + ",CFDIE!$G$2:$G" + var1 + ",\"I\",CFDIE!$AB$2:AB$" + var1 + ",$A$3 & \"11\"),0)";
-            h19.Range["L6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + var2 + ",CFDIC!$G$2:$G" + var2 + ",\"I\",CFDIC!$Y$2:$Y$" + var2 + ",$A$3 & \"11\"),0)*-1";
+            h19.Range["L5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!$G$2:$G" + lastRowE + ",\"I\",CFDIE!$AB$2:AB$" + lastRowE + ",$A$3 & \"11\"),0)";
+            h19.Range["L6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + lastRowC + ",CFDIC!$G$2:$G" + lastRowC + ",\"I\",CFDIC!$Y$2:$Y$" + lastRowC + ",$A$3 & \"11\"),0)*-1";
             h19.Range["L10"].FormulaLocal = "=SUMA(L4:L9)";
             h19.Range["L11"].FormulaLocal = "=K11+L10";
             h19.Range["L12"].FormulaLocal = "=DECIMAL(SI(FUTI!$E$9>=11,FUTI!$E$8,SI(FUTI!$C$9>=11,FUTI!$C$8,FUTI!$D$8)),4)";
@@ -451,7 +451,7 @@ namespace GALLALIX
             h19.Range["L16"].FormulaLocal = "=SI((L13-L15)<0,0,(L13-L15))";
             h19.Range["L17"].FormulaLocal = tasa;
             h19.Range["L18"].FormulaLocal = "=(L16*L17)";
-            h19.Range["L19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",11)";
+            h19.Range["L19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",11)";
             h19.Range["L20"].FormulaLocal = "=K20+L19";
             h19.Range["L21"].FormulaLocal = "=L18-L20";
             h19.Range["L22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,11)";
@@ -460,13 +460,13 @@ namespace GALLALIX
         }
         public void CM()
         {
-            var var1 = "2";
-            if (h2.Range["AB1"].Value != null) { var1 = h2.Range["AB1"].Value.ToString(); }
-            var var2 = "2";
-            if (h4.Range["Z1"].Value != null) { var2 = h4.Range["Z1"].Value.ToString(); }
+            var lastRowE = "2";
+            if (h2.Range["AB1"].Value != null) { lastRowE = h2.Range["AB1"].Value.ToString(); }
+            var lastRowC = "2";
+            if (h4.Range["Z1"].Value != null) { lastRowC = h4.Range["Z1"].Value.ToString(); }
             //XII MENSUAL
-            h19.Range["M5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + var1 + ",CFDIE!$G$2:$G" + var1 + ",\"I\",CFDIE!$AB$2:AB$" + var1 + ",$A$3 & \"12\"),0)";
-            h19.Range["M6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + var2 + ",CFDIC!$G$2:$G" + var2 + ",\"I\",CFDIC!$Y$2:$Y$" + var2 + ",$A$3 & \"12\"),0)*-1";
+            h19.Range["M5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!$G$2:$G" + lastRowE + ",\"I\",CFDIE!$AB$2:AB$" + lastRowE + ",$A$3 & \"12\"),0)";
+            h19.Range["M6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M" + lastRowC + ",CFDIC!$G$2:$G" + lastRowC + ",\"I\",CFDIC!$Y$2:$Y$" + lastRowC + ",$A$3 & \"12\"),0)*-1";
             h19.Range["M10"].FormulaLocal = "=SUMA(M4:M9)";
             h19.Range["M11"].FormulaLocal = "=L11+M10";
             h19.Range["M12"].FormulaLocal = "=DECIMAL(SI(FUTI!$E$9>=12,FUTI!$E$8,SI(FUTI!$C$9>=12,FUTI!$C$8,FUTI!$D$8)),4)";
@@ -475,7 +475,7 @@ namespace GALLALIX
             h19.Range["M16"].FormulaLocal = "=SI((M13-M15)<0,0,(M13-M15))";
             h19.Range["M17"].FormulaLocal = tasa;
             h19.Range["M18"].FormulaLocal = "=(M16*M17)";
-            h19.Range["M19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + var1 + ",CFDIE!$L$2:$L" + var1 + ",12)";
+            h19.Range["M19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",12)";
             h19.Range["M20"].FormulaLocal = "=L20+M19";
             h19.Range["M21"].FormulaLocal = "=M18-M20";
             h19.Range["M22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!$G$5:$G$49,DYP!$B$5:$B$49,12)";

@@ -17,58 +17,50 @@ namespace GALLALIX
         {
             // An empty AB1 reads as null. In that case the ranges stop at row 2, so for example
             // CFDIR!$O$2:$O2 covers only the first data row.
-            object A4AB = ((_Worksheet)h3).Range["AB1", Type.Missing].Value;
-
             string lastRowR = "";
-            if (A4AB == null)
+            if (h3.Range["AB1", Type.Missing].Value == null)
                 lastRowR = "2";
             else
             {
                 // The cell text goes straight into the formula address, so AB1 must hold a bare
                 // row number such as 150, which yields $O$2:$O150. A decimal or any other text
                 // would produce a malformed range.
-                dynamic objectValue = ((_Worksheet)h3).Range["AB1", Type.Missing].Value.ToString();
-                lastRowR = objectValue;
+                lastRowR = h3.Range["AB1", Type.Missing].Value.ToString();
             }
-            string C3L = Convert.ToString(lastRowR);
 
             // h2 supplies the CFDIE row limit separately, so the two source sheets can differ in
             // length.
-            object A2AB = ((_Worksheet)h2).Range["AB1", Type.Missing].Value;
-
             string lastRowE = "";
-            if (A2AB == null)
+            if (h2.Range["AB1", Type.Missing].Value == null)
                 lastRowE = "2";
             else
             {
-                dynamic objectValue4 = ((_Worksheet)h2).Range["AB1", Type.Missing].Value.ToString();
-                lastRowE = objectValue4;
+                lastRowE = h2.Range["AB1", Type.Missing].Value.ToString();
             }
 
             // FormulaLocal parses these strings with Excel's local-language function names and
             // separators. SUMAR.SI.CONJUNTO with comma-separated arguments only parses where that
             // locale is active.
-            string C4L = Convert.ToString(lastRowE);
             /*IRR*/
-            ((_Worksheet)h23).Range["C14", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + C3L + ",CFDIR!R2:R" + C3L + ",\">0\",CFDIR!$L$2:$L" + C3L + ",4)";
-            ((_Worksheet)h23).Range["D14", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + C3L + ",CFDIR!R2:R" + C3L + ",\">0\",CFDIR!$L$2:$L" + C3L + ",\">0\",CFDIR!$L$2:$L" + C3L + ",\"<5\")";
-            ((_Worksheet)h23).Range["C15", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!R2:R" + C3L + ",CFDIR!$L$2:$L" + C3L + ",4)";
-            ((_Worksheet)h23).Range["D15", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!R2:R" + C3L + ",CFDIR!$L$2:$L" + C3L + ",\">0\",CFDIR!$L$2:$L" + C3L + ",\"<5\")";
+            h23.Range["C14", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + lastRowR + ",CFDIR!R2:R" + lastRowR + ",\">0\",CFDIR!$L$2:$L" + lastRowR + ",4)";
+            h23.Range["D14", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + lastRowR + ",CFDIR!R2:R" + lastRowR + ",\">0\",CFDIR!$L$2:$L" + lastRowR + ",\">0\",CFDIR!$L$2:$L" + lastRowR + ",\"<5\")";
+            h23.Range["C15", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!R2:R" + lastRowR + ",CFDIR!$L$2:$L" + lastRowR + ",4)";
+            h23.Range["D15", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!R2:R" + lastRowR + ",CFDIR!$L$2:$L" + lastRowR + ",\">0\",CFDIR!$L$2:$L" + lastRowR + ",\"<5\")";
 
-            ((_Worksheet)h23).Range["C16", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M4:M49,DYP!B4:B49,4)";
-            ((_Worksheet)h23).Range["D16", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M4:M49,DYP!B4:B49,\"<5\")";
+            h23.Range["C16", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M4:M49,DYP!B4:B49,4)";
+            h23.Range["D16", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M4:M49,DYP!B4:B49,\"<5\")";
 
-            ((_Worksheet)h23).Range["C17", Type.Missing].FormulaLocal = "=C15-C16";
-            ((_Worksheet)h23).Range["D17", Type.Missing].FormulaLocal = "=D15-D16";
+            h23.Range["C17", Type.Missing].FormulaLocal = "=C15-C16";
+            h23.Range["D17", Type.Missing].FormulaLocal = "=D15-D16";
             /*IRR*/
             /*IRE*/
-            ((_Worksheet)h23).Range["C18", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + C4L + ",CFDIE!R2:R" + C4L + ",\">0\",CFDIE!$L$2:$L" + C4L + ",4)";
-            ((_Worksheet)h23).Range["D18", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + C4L + ",CFDIE!R2:R" + C4L + ",\">0\",CFDIE!$L$2:$L" + C4L + ",\">0\",CFDIE!$L$2:$L" + C4L + ",\"<5\")";
-            ((_Worksheet)h23).Range["C19", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!R2:R" + C4L + ",CFDIE!$L$2:$L" + C4L + ",4)";
-            ((_Worksheet)h23).Range["D19", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!R2:R" + C4L + ",CFDIE!$L$2:$L" + C4L + ",\">0\",CFDIE!$L$2:$L" + C4L + ",\"<5\")";
+            h23.Range["C18", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!R2:R" + lastRowE + ",\">0\",CFDIE!$L$2:$L" + lastRowE + ",4)";
+            h23.Range["D18", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!R2:R" + lastRowE + ",\">0\",CFDIE!$L$2:$L" + lastRowE + ",\">0\",CFDIE!$L$2:$L" + lastRowE + ",\"<5\")";
+            h23.Range["C19", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!R2:R" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",4)";
+            h23.Range["D19", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!R2:R" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",\">0\",CFDIE!$L$2:$L" + lastRowE + ",\"<5\")";
 
-            ((_Worksheet)h23).Range["C21", Type.Missing].FormulaLocal = "=C19-C20";
-            ((_Worksheet)h23).Range["D21", Type.Missing].FormulaLocal = "=D19-D20";
+            h23.Range["C21", Type.Missing].FormulaLocal = "=C19-C20";
+            h23.Range["D21", Type.Missing].FormulaLocal = "=D19-D20";
             /*IRE*/
         }
         /// <summary>
@@ -79,55 +71,47 @@ namespace GALLALIX
         public void CC5IVA()
         {
             // Same null-to-row-2 fallback as in CC4IVA.
-            object A4AB = ((_Worksheet)h3).Range["AB1", Type.Missing].Value;
-
             string lastRowR = "";
-            if (A4AB == null)
+            if (h3.Range["AB1", Type.Missing].Value == null)
                 lastRowR = "2";
             else
             {
                 // AB1 must hold a plain row number, because its text becomes part of the range
                 // address.
-                dynamic objectValue = ((_Worksheet)h3).Range["AB1", Type.Missing].Value.ToString();
-                lastRowR = objectValue;
+                lastRowR = h3.Range["AB1", Type.Missing].Value.ToString();
             }
-            string C3L = Convert.ToString(lastRowR);
 
             // CFDIE rows are limited by AB1 on h2, independently of CFDIR.
-            object A2AB = ((_Worksheet)h2).Range["AB1", Type.Missing].Value;
-
             string lastRowE = "";
-            if (A2AB == null)
+            if (h2.Range["AB1", Type.Missing].Value == null)
                 lastRowE = "2";
             else
             {
-                dynamic objectValue2 = ((_Worksheet)h2).Range["AB1", Type.Missing].Value.ToString();
-                lastRowE = objectValue2;
+                lastRowE = h2.Range["AB1", Type.Missing].Value.ToString();
             }
 
             // The formula text is parsed in the local language, so the Spanish function name and
             // comma separators depend on that locale.
-            string C4L = Convert.ToString(lastRowE);
             /*IRR*/
-            ((_Worksheet)h23).Range["C14", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + C3L + ",CFDIR!R2:R" + C3L + ",\">0\",CFDIR!$L$2:$L" + C3L + ",5)";
-            ((_Worksheet)h23).Range["D14", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + C3L + ",CFDIR!R2:R" + C3L + ",\">0\",CFDIR!$L$2:$L" + C3L + ",\">0\",CFDIR!$L$2:$L" + C3L + ",\"<6\")";
-            ((_Worksheet)h23).Range["C15", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!R2:R" + C3L + ",CFDIR!$L$2:$L" + C3L + ",5)";
-            ((_Worksheet)h23).Range["D15", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!R2:R" + C3L + ",CFDIR!$L$2:$L" + C3L + ",\">0\",CFDIR!$L$2:$L" + C3L + ",\"<6\")";
+            h23.Range["C14", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + lastRowR + ",CFDIR!R2:R" + lastRowR + ",\">0\",CFDIR!$L$2:$L" + lastRowR + ",5)";
+            h23.Range["D14", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!$O$2:$O" + lastRowR + ",CFDIR!R2:R" + lastRowR + ",\">0\",CFDIR!$L$2:$L" + lastRowR + ",\">0\",CFDIR!$L$2:$L" + lastRowR + ",\"<6\")";
+            h23.Range["C15", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!R2:R" + lastRowR + ",CFDIR!$L$2:$L" + lastRowR + ",5)";
+            h23.Range["D15", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIR!R2:R" + lastRowR + ",CFDIR!$L$2:$L" + lastRowR + ",\">0\",CFDIR!$L$2:$L" + lastRowR + ",\"<6\")";
 
-            ((_Worksheet)h23).Range["C16", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M4:M49,DYP!B4:B49,5)";
-            ((_Worksheet)h23).Range["D16", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M4:M49,DYP!B4:B49,\"<6\")";
+            h23.Range["C16", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M4:M49,DYP!B4:B49,5)";
+            h23.Range["D16", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M4:M49,DYP!B4:B49,\"<6\")";
 
-            ((_Worksheet)h23).Range["C17", Type.Missing].FormulaLocal = "=C15-C16";
-            ((_Worksheet)h23).Range["D17", Type.Missing].FormulaLocal = "=D15-D16";
+            h23.Range["C17", Type.Missing].FormulaLocal = "=C15-C16";
+            h23.Range["D17", Type.Missing].FormulaLocal = "=D15-D16";
             /*IRR*/
             /*IRE*/
-            ((_Worksheet)h23).Range["C18", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + C4L + ",CFDIE!R2:R" + C4L + ",\">0\",CFDIE!$L$2:$L" + C4L + ",5)";
-            ((_Worksheet)h23).Range["D18", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + C4L + ",CFDIE!R2:R" + C4L + ",\">0\",CFDIE!$L$2:$L" + C4L + ",\">0\",CFDIE!$L$2:$L" + C4L + ",\"<6\")";
-            ((_Worksheet)h23).Range["C19", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!R2:R" + C4L + ",CFDIE!$L$2:$L" + C4L + ",5)";
-            ((_Worksheet)h23).Range["D19", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!R2:R" + C4L + ",CFDIE!$L$2:$L" + C4L + ",\">0\",CFDIE!$L$2:$L" + C4L + ",\"<6\")";
+            h23.Range["C18", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!R2:R" + lastRowE + ",\">0\",CFDIE!$L$2:$L" + lastRowE + ",5)";
+            h23.Range["D18", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + lastRowE + ",CFDIE!R2:R" + lastRowE + ",\">0\",CFDIE!$L$2:$L" + lastRowE + ",\">0\",CFDIE!$L$2:$L" + lastRowE + ",\"<6\")";
+            h23.Range["C19", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!R2:R" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",5)";
+            h23.Range["D19", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIE!R2:R" + lastRowE + ",CFDIE!$L$2:$L" + lastRowE + ",\">0\",CFDIE!$L$2:$L" + lastRowE + ",\"<6\")";
 
-            ((_Worksheet)h23).Range["C21", Type.Missing].FormulaLocal = "=C19-C20";
-            ((_Worksheet)h23).Range["D21", Type.Missing].FormulaLocal = "=D19-D20";
+            h23.Range["C21", Type.Missing].FormulaLocal = "=C19-C20";
+            h23.Range["D21", Type.Missing].FormulaLocal = "=D19-D20";
             /*IRE*/
         }
     }

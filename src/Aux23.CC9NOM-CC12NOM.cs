@@ -15,12 +15,12 @@ namespace GALLALIX
         {
             // AP1 on h5 gives the last CFDIN row; when it is empty, "2" limits the range to the
             // first data row.
-            string extention = h5.Range["AP1"].Value != null ? h5.Range["AP1"].Value.ToString() : "2";
+            string lastRowN = h5.Range["AP1"].Value != null ? h5.Range["AP1"].Value.ToString() : "2";
             // FormulaLocal takes the localized function name and list separator, so these strings
             // depend on the Excel locale.
-            h23.Range["C23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + extention + ",CFDIN!$AM$2:$AM" + extention + ",9)";
+            h23.Range["C23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + lastRowN + ",CFDIN!$AM$2:$AM" + lastRowN + ",9)";
             // ">0" drops blank month cells. For month 9, "<10" keeps months 1 through 9.
-            h23.Range["D23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + extention + ",CFDIN!$AM$2:$AM" + extention + ",\">0\",CFDIN!$AM$2:$AM" + extention + ",\"<10\")";
+            h23.Range["D23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + lastRowN + ",CFDIN!$AM$2:$AM" + lastRowN + ",\">0\",CFDIN!$AM$2:$AM" + lastRowN + ",\"<10\")";
             // Declarations use the fixed rows 5 to 49 of DYP and do not follow AP1.
             h23.Range["C24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,9)";
             h23.Range["D24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<10\")";
@@ -29,9 +29,9 @@ namespace GALLALIX
         }
         public void CC10NOM()
         {
-            string extention = h5.Range["AP1"].Value != null ? h5.Range["AP1"].Value.ToString() : "2";
-            h23.Range["C23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + extention + ",CFDIN!$AM$2:$AM" + extention + ",10)";
-            h23.Range["D23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + extention + ",CFDIN!$AM$2:$AM" + extention + ",\">0\",CFDIN!$AM$2:$AM" + extention + ",\"<11\")";
+            string lastRowN = h5.Range["AP1"].Value != null ? h5.Range["AP1"].Value.ToString() : "2";
+            h23.Range["C23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + lastRowN + ",CFDIN!$AM$2:$AM" + lastRowN + ",10)";
+            h23.Range["D23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + lastRowN + ",CFDIN!$AM$2:$AM" + lastRowN + ",\">0\",CFDIN!$AM$2:$AM" + lastRowN + ",\"<11\")";
             h23.Range["C24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,10)";
             h23.Range["D24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<11\")";
             h23.Range["C25"].FormulaLocal = "=C23-C24";
@@ -39,9 +39,9 @@ namespace GALLALIX
         }
         public void CC11NOM()
         {
-            string extention = h5.Range["AP1"].Value != null ? h5.Range["AP1"].Value.ToString() : "2";
-            h23.Range["C23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + extention + ",CFDIN!$AM$2:$AM" + extention + ",11)";
-            h23.Range["D23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + extention + ",CFDIN!$AM$2:$AM" + extention + ",\">0\",CFDIN!$AM$2:$AM" + extention + ",\"<12\")";
+            string lastRowN = h5.Range["AP1"].Value != null ? h5.Range["AP1"].Value.ToString() : "2";
+            h23.Range["C23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + lastRowN + ",CFDIN!$AM$2:$AM" + lastRowN + ",11)";
+            h23.Range["D23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + lastRowN + ",CFDIN!$AM$2:$AM" + lastRowN + ",\">0\",CFDIN!$AM$2:$AM" + lastRowN + ",\"<12\")";
             h23.Range["C24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,11)";
             h23.Range["D24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<12\")";
             h23.Range["C25"].FormulaLocal = "=C23-C24";
@@ -49,9 +49,9 @@ namespace GALLALIX
         }
         public void CC12NOM()
         {
-            string extention = h5.Range["AP1"].Value != null ? h5.Range["AP1"].Value.ToString() : "2";
-            h23.Range["C23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + extention + ",CFDIN!$AM$2:$AM" + extention + ",12)";
-            h23.Range["D23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + extention + ",CFDIN!$AM$2:$AM" + extention + ",\">0\",CFDIN!$AM$2:$AM" + extention + ",\"<13\")";
+            string lastRowN = h5.Range["AP1"].Value != null ? h5.Range["AP1"].Value.ToString() : "2";
+            h23.Range["C23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + lastRowN + ",CFDIN!$AM$2:$AM" + lastRowN + ",12)";
+            h23.Range["D23"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!$AD$2:$AD" + lastRowN + ",CFDIN!$AM$2:$AM" + lastRowN + ",\">0\",CFDIN!$AM$2:$AM" + lastRowN + ",\"<13\")";
             h23.Range["C24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,12)";
             h23.Range["D24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<13\")";
             h23.Range["C25"].FormulaLocal = "=C23-C24";

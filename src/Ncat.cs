@@ -12,31 +12,21 @@ namespace GALLALIX
 
         public string NCrfc(string ruta)
         {
-            XDocument Ncat = XDocument.Load(ruta);
-            XNamespace Nns = Ncat.Root.GetDefaultNamespace();
-
+            XDocument doc = XDocument.Load(ruta);
             // Each header getter reloads the whole file; a missing attribute returns an empty
             // string.
-            string NCrfc = Ncat.Root.Attribute("RFC")?.Value;
-            return NCrfc ?? string.Empty;
+            return doc.Root.Attribute("RFC")?.Value ?? string.Empty;
         }
         public string NCanio(string ruta)
         {
-            XDocument Ncat = XDocument.Load(ruta);
-            XNamespace Nns = Ncat.Root.GetDefaultNamespace();
-
-            string Ncanio = Ncat.Root.Attribute("Anio")?.Value;
-            return Ncanio ?? string.Empty;
+            XDocument doc = XDocument.Load(ruta);
+            return doc.Root.Attribute("Anio")?.Value ?? string.Empty;
 
         }
         public string NCmes(string ruta)
         {
-            XDocument Ncat = XDocument.Load(ruta);
-            XNamespace Nns = Ncat.Root.GetDefaultNamespace();
-
-            string Ncmes = Ncat.Root.Attribute("Mes")?.Value;
-
-            return Ncmes ?? string.Empty;
+            XDocument doc = XDocument.Load(ruta);
+            return doc.Root.Attribute("Mes")?.Value ?? string.Empty;
 
         }
 

@@ -26,7 +26,7 @@ namespace GALLALIX
             Worksheet xHoja2 = Globals.ThisWorkbook.Application.Sheets["CFDIE"];
             Worksheet xHoja3 = Globals.ThisWorkbook.Application.Sheets["CFDIR"];
             Worksheet xHoja4 = Globals.ThisWorkbook.Application.Sheets["CFDIC"];
-            Worksheet xHoja9 = Globals.ThisWorkbook.Application.Sheets["CFDIN"];
+            Worksheet xHoja5 = Globals.ThisWorkbook.Application.Sheets["CFDIN"];
             switch (xHoja.Name)
             {
                 case "CFDIE":
@@ -110,7 +110,7 @@ namespace GALLALIX
                         if (xHoja1.Range["C3"].Value == null)
                         {
                             MessageBox.Show("NO SE HA DEFINIDO EJERCICIO DE CALCULO ", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            xHoja9.Visible = XlSheetVisibility.xlSheetHidden;
+                            xHoja5.Visible = XlSheetVisibility.xlSheetHidden;
                             xHoja1.Activate();
                             return;
                         }
@@ -120,7 +120,7 @@ namespace GALLALIX
                     }
                     else
                     {
-                        xHoja9.Visible = XlSheetVisibility.xlSheetHidden;
+                        xHoja5.Visible = XlSheetVisibility.xlSheetHidden;
                         return;
                     }
                     break;
