@@ -26,7 +26,7 @@ namespace GALLALIX
                 activeSheet.Range["A5"].Activate();
                 activeSheet.Protect(4954);
             }
-            else if ((inicio.Range["C3"].Value == null))
+            else if (inicio.Range["C3"].Value == null)
             {
                 // Any choice other than "SELECT" stops here while INICIO!C3 is empty, and the user
                 // is taken to INICIO to set the year.
@@ -52,7 +52,7 @@ namespace GALLALIX
                 {
                     // Only P01 checks that ISRM is the active sheet. P02 to P12 and P00 write to
                     // ISRM from whatever sheet is active.
-                    if ((activeSheet.Name != "ISRM"))
+                    if (activeSheet.Name != "ISRM")
                     {
                         MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DE LA APLICACION", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
