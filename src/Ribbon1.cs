@@ -13,9 +13,9 @@ namespace GALLALIX
         }
 
         /// <summary>
-        /// Shared Click handler for the four load buttons (issued, received, cancelled, payroll);
-        /// the active sheet's name, not the clicked control, picks which load runs, so the user
-        /// must be on the matching sheet first.
+        /// Click handler of SELECCIONAR, the one load button: the active sheet's name picks which
+        /// of the four loads (issued, received, cancelled, payroll) runs, so the user must be on
+        /// the matching sheet first.
         /// </summary>
         private void button1_Click(object sender, RibbonControlEventArgs e)
         {
